@@ -1,0 +1,10 @@
+namespace ColorBarEditor
+{
+    public class BreakPatchRuleHelper
+    {
+
+        public BreakPatchRuleHelper()
+        {
+        }
+    }
+}
