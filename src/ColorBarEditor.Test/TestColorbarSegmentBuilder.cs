@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using NUnit.Framework;
 using Rhino.Mocks;
-using XRite.Utility;
+using AlraLio.Utility;
 
 namespace ColorBarEditor.Test
 {

@@ -1,6 +1,6 @@
 using NUnit.Framework;
 using Rhino.Mocks;
-using XRite.Utility;
+using AlraLio.Utility;
 using ColorBar;
 
 namespace ColorBarEditor.Test

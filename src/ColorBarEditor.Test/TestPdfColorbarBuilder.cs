@@ -3,7 +3,7 @@ using System.IO;
 using ColorBar;
 using NUnit.Framework;
 using Rhino.Mocks;
-using XRite.Utility;
+using AlraLio.Utility;
 
 namespace ColorBarEditor.Test
 {

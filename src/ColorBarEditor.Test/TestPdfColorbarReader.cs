@@ -4,8 +4,8 @@ using ColorBar;
 using GenericGUI;
 using NUnit.Framework;
 using Rhino.Mocks;
-using XRite.Utility;
-using XRite.Utility.PDF;
+using AlraLio.Utility;
+using AlraLio.Utility.PDF;
 
 namespace ColorBarEditor.Test
 {

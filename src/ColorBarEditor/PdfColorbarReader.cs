@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using ColorBar;
 using GenericGUI;
-using XRite.Utility;
-using XRite.Utility.PDF;
+using AlraLio.Utility;
+using AlraLio.Utility.PDF;
 
 namespace ColorBarEditor
 {

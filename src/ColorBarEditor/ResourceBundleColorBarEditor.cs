@@ -1,5 +1,5 @@
 using System.Resources;
-using XRite.Localization;
+using AlraLio.Localization;
 
 namespace ColorBarEditor
 {

@@ -13,14 +13,14 @@ using ColorBar;
 using ColorBar.UI;
 using GenericGUI;
 using Util;
-using XRite.Color;
-using XRite.ColorEnumerations;
-using XRite.ColorEnumerations.Conversions;
-using XRite.Help;
-using XRite.Localizations;
-using XRite.OEMInterface;
-using XRite.Utility;
-using XRite.Utility.Application;
+using AlraLio.Color;
+using AlraLio.ColorEnumerations;
+using AlraLio.ColorEnumerations.Conversions;
+using AlraLio.Help;
+using AlraLio.Localizations;
+using AlraLio.OEMInterface;
+using AlraLio.Utility;
+using AlraLio.Utility.Application;
 
 using ColorProfiles;
 
@@ -280,7 +280,7 @@ namespace ColorBarEditor
             _currentState.InsertButtonClicked();
         }
 
-        private void ColorBarPatchTypeSelectedHandler(XRite.ColorEnumerations.EColorBarPatchType cbPatchType)
+        private void ColorBarPatchTypeSelectedHandler(AlraLio.ColorEnumerations.EColorBarPatchType cbPatchType)
         {
             _currentState.ColorBarPatchTypeSelectedHandler(cbPatchType);
         }

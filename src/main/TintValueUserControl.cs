@@ -5,10 +5,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ColorBarEditor.View;
-using XRite;
-using XRite.UI;
-using XRite.UI.Scalable.Control;
-using XRite.Localization;
+using AlraLio;
+using AlraLio.UI;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.Localization;
 
 
 ///<summary>
@@ -234,7 +234,7 @@ namespace ColorBarEditor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TintValueUserControl));
-            this.m_lblTitle = new XRite.UI.Scalable.Control.ScalableLabel();
+            this.m_lblTitle = new AlraLio.UI.Scalable.Control.ScalableLabel();
             this.m_btnTint12 = new ColorBarEditor.View.BtnTint();
             this.m_btnTint11 = new ColorBarEditor.View.BtnTint();
             this.m_btnTint10 = new ColorBarEditor.View.BtnTint();
@@ -259,8 +259,8 @@ namespace ColorBarEditor
             this.m_lblTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblTitle.Name = "m_lblTitle";
             this.m_lblTitle.PaintBorder = false;
-            this.m_lblTitle.XRiteFontSize = XRite.UI.EFontSize.Default;
-            this.m_lblTitle.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_lblTitle.AlraLioFontSize = AlraLio.UI.EFontSize.Default;
+            this.m_lblTitle.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             // 
             // m_btnTint12
             // 
@@ -275,9 +275,9 @@ namespace ColorBarEditor
             this.m_btnTint12.Selected = false;
             this.m_btnTint12.TextVerticalCentered = true;
             this.m_btnTint12.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint12.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint12.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint12.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint12.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint12.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint12.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint12.Click += new System.EventHandler(this.OnTintClicked12);
             // 
             // m_btnTint11
@@ -293,9 +293,9 @@ namespace ColorBarEditor
             this.m_btnTint11.Selected = false;
             this.m_btnTint11.TextVerticalCentered = true;
             this.m_btnTint11.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint11.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint11.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint11.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint11.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint11.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint11.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint11.Click += new System.EventHandler(this.OnTintClicked11);
             // 
             // m_btnTint10
@@ -311,9 +311,9 @@ namespace ColorBarEditor
             this.m_btnTint10.Selected = false;
             this.m_btnTint10.TextVerticalCentered = true;
             this.m_btnTint10.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint10.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint10.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint10.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint10.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint10.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint10.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint10.Click += new System.EventHandler(this.OnTintClicked10);
             // 
             // m_btnTint9
@@ -329,9 +329,9 @@ namespace ColorBarEditor
             this.m_btnTint9.Selected = false;
             this.m_btnTint9.TextVerticalCentered = true;
             this.m_btnTint9.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint9.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint9.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint9.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint9.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint9.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint9.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint9.Click += new System.EventHandler(this.OnTintClicked9);
             // 
             // m_btnTint8
@@ -347,9 +347,9 @@ namespace ColorBarEditor
             this.m_btnTint8.Selected = false;
             this.m_btnTint8.TextVerticalCentered = true;
             this.m_btnTint8.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint8.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint8.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint8.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint8.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint8.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint8.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint8.Click += new System.EventHandler(this.OnTintClicked8);
             // 
             // m_btnTint7
@@ -365,9 +365,9 @@ namespace ColorBarEditor
             this.m_btnTint7.Selected = false;
             this.m_btnTint7.TextVerticalCentered = true;
             this.m_btnTint7.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint7.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint7.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint7.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint7.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint7.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint7.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint7.Click += new System.EventHandler(this.OnTintClicked7);
             // 
             // m_btnTint6
@@ -383,9 +383,9 @@ namespace ColorBarEditor
             this.m_btnTint6.Selected = false;
             this.m_btnTint6.TextVerticalCentered = true;
             this.m_btnTint6.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint6.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint6.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint6.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint6.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint6.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint6.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint6.Click += new System.EventHandler(this.OnTintClicked6);
             // 
             // m_btnTint5
@@ -401,9 +401,9 @@ namespace ColorBarEditor
             this.m_btnTint5.Selected = false;
             this.m_btnTint5.TextVerticalCentered = true;
             this.m_btnTint5.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint5.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint5.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint5.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint5.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint5.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint5.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint5.Click += new System.EventHandler(this.OnTintClicked5);
             // 
             // m_btnTint4
@@ -419,9 +419,9 @@ namespace ColorBarEditor
             this.m_btnTint4.Selected = false;
             this.m_btnTint4.TextVerticalCentered = true;
             this.m_btnTint4.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint4.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint4.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint4.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint4.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint4.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint4.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint4.Click += new System.EventHandler(this.OnTintClicked4);
             // 
             // m_btnTint3
@@ -437,9 +437,9 @@ namespace ColorBarEditor
             this.m_btnTint3.Selected = false;
             this.m_btnTint3.TextVerticalCentered = true;
             this.m_btnTint3.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint3.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint3.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint3.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint3.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint3.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint3.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint3.Click += new System.EventHandler(this.OnTintClicked3);
             // 
             // m_btnTint2
@@ -455,9 +455,9 @@ namespace ColorBarEditor
             this.m_btnTint2.Selected = false;
             this.m_btnTint2.TextVerticalCentered = true;
             this.m_btnTint2.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint2.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint2.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint2.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint2.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint2.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint2.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint2.Click += new System.EventHandler(this.OnTintClicked2);
             // 
             // m_btnTint1
@@ -473,9 +473,9 @@ namespace ColorBarEditor
             this.m_btnTint1.Selected = false;
             this.m_btnTint1.TextVerticalCentered = true;
             this.m_btnTint1.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnTint1.XRiteFontSize = XRite.UI.EFontSize.Large;
-            this.m_btnTint1.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            this.m_btnTint1.XRiteFontType = XRite.UI.EFontType.Normal;
+            this.m_btnTint1.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
+            this.m_btnTint1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            this.m_btnTint1.AlraLioFontType = AlraLio.UI.EFontType.Normal;
             this.m_btnTint1.Click += new System.EventHandler(this.OnTintClicked1);
             // 
             // TintValueUserControl

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Resources;
-using XRite.UI.Scalable.Control;
+using AlraLio.UI.Scalable.Control;
 
 namespace ColorBarEditor.UI
 {

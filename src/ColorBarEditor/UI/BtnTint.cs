@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Resources;
-using XRite.UI.Scalable.Control;
+using AlraLio.UI.Scalable.Control;
 
 namespace ColorBarEditor.UI
 {

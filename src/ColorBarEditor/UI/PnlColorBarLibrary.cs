@@ -8,12 +8,12 @@ using System.Resources;
 using System.Windows.Forms;
 using ATSIICore;
 using LibraryUI;
-using XRite;
-using XRite.Containers;
-using XRite.Localization;
-using XRite.UI.Scalable.Control;
-using XRite.UI.TigerStudio.ListBox;
-using XRite.Utility;
+using AlraLio;
+using AlraLio.Containers;
+using AlraLio.Localization;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.UI.TigerStudio.ListBox;
+using AlraLio.Utility;
 using Point = System.Drawing.Point;
 
 namespace ColorBarEditor.UI

@@ -3,18 +3,18 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using XRite.UI;
-using XRite.UI.Scalable.Control;
+using AlraLio.UI;
+using AlraLio.UI.Scalable.Control;
 
 namespace ColorBarEditor
 {
-    using XRite.UI.TigerStudio;
+    using AlraLio.UI.TigerStudio;
 
     public class DuplicateColorBarUserControl : ScalablePanel
     {
         private LibraryUI.NameUserControl m_colorBarNameUserControl;
         private ScalableLabel m_lblFlop;	
-        private XRite.UI.TigerStudio.Checkbox m_btnReverseColorBar;
+        private AlraLio.UI.TigerStudio.Checkbox m_btnReverseColorBar;
 
         public DuplicateColorBarUserControl()
         {
@@ -49,7 +49,7 @@ namespace ColorBarEditor
                 new System.ComponentModel.ComponentResourceManager(typeof(DuplicateColorBarUserControl));
             this.m_colorBarNameUserControl = new LibraryUI.NameUserControl();
             this.m_lblFlop = new ScalableLabel();
-            this.m_btnReverseColorBar = new XRite.UI.TigerStudio.Checkbox();
+            this.m_btnReverseColorBar = new AlraLio.UI.TigerStudio.Checkbox();
             this.SuspendLayout();
             resources.ApplyResources(this.m_colorBarNameUserControl, "m_colorBarNameUserControl");
             m_colorBarNameUserControl.BackColor = Color.FromArgb(((int)(((Byte)(196)))), ((int)(((Byte)(204)))), ((int)(((Byte)(210)))));
@@ -67,9 +67,9 @@ namespace ColorBarEditor
             this.m_lblFlop.ForeColor = Color.FromArgb(91, 91, 91);
             this.m_lblFlop.Name = "m_lblFlop";
             this.m_lblFlop.PaintBorder = false;
-            this.m_lblFlop.XRiteFontSize = EFontSize.EFT_Normal;
-            this.m_lblFlop.XRiteFontStyle = EFontStyle.EFS_Bold;
-            this.m_lblFlop.XRiteFontType = EFontType.EFT_Ariel;
+            this.m_lblFlop.AlraLioFontSize = EFontSize.EFT_Normal;
+            this.m_lblFlop.AlraLioFontStyle = EFontStyle.EFS_Bold;
+            this.m_lblFlop.AlraLioFontType = EFontType.EFT_Ariel;
             resources.ApplyResources(this.m_btnReverseColorBar, "m_btnReverseColorBar");
             this.m_btnReverseColorBar.BackColor = Color.FromArgb(196, 204, 210);
             this.m_btnReverseColorBar.BackGroundImageSelected = null;

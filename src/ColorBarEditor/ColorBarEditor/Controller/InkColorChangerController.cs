@@ -12,8 +12,8 @@ using ColorLibrary.UI;
 
 using Handheld;
 
-using XRite.UI.Scalable.Form;
-using XRite.Utility;
+using AlraLio.UI.Scalable.Form;
+using AlraLio.Utility;
 
 using ColorBarEditor;
 

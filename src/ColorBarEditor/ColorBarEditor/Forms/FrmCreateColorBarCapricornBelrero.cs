@@ -3,10 +3,10 @@ using System.Windows.Forms;
 
 using LibraryUI;
 
-using XRite.UI.Scalable.Control;
-using XRite.UI.Scalable.Control.Editor;
-using XRite.UI.Scalable.Form;
-using XRite.Utility.Units;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.UI.Scalable.Control.Editor;
+using AlraLio.UI.Scalable.Form;
+using AlraLio.Utility.Units;
 
 namespace ColorBarEditor
 {
@@ -134,10 +134,10 @@ namespace ColorBarEditor
         {
             System.ComponentModel.ComponentResourceManager resources =
                 new System.ComponentModel.ComponentResourceManager(typeof(FrmCreateColorBarCapricornBelrero));
-            m_lblWidthMM = new XRite.UI.Scalable.Control.ScalableLabel();
-            m_lblWidth = new XRite.UI.Scalable.Control.ScalableLabel();
+            m_lblWidthMM = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            m_lblWidth = new AlraLio.UI.Scalable.Control.ScalableLabel();
             m_colorBarNameUserControl = new LibraryUI.NameUserControl();
-            m_btnCreate = new XRite.UI.Scalable.Control.Editor.BtnEditorBlank();
+            m_btnCreate = new AlraLio.UI.Scalable.Control.Editor.BtnEditorBlank();
             m_btnWidth = new ATSIICore.UI.BtnNumeric();
             SuspendLayout();
             // 
@@ -166,8 +166,8 @@ namespace ColorBarEditor
             m_lblWidthMM.ForeColor = System.Drawing.Color.Black;
             m_lblWidthMM.Name = "m_lblWidthMM";
             m_lblWidthMM.PaintBorder = false;
-            m_lblWidthMM.XRiteFontSize = XRite.UI.EFontSize.Level6;
-            m_lblWidthMM.XRiteFontType = XRite.UI.EFontType.Regular;
+            m_lblWidthMM.AlraLioFontSize = AlraLio.UI.EFontSize.Level6;
+            m_lblWidthMM.AlraLioFontType = AlraLio.UI.EFontType.Regular;
             // 
             // m_lblWidth
             // 
@@ -178,8 +178,8 @@ namespace ColorBarEditor
             m_lblWidth.ForeColor = System.Drawing.Color.Black;
             m_lblWidth.Name = "m_lblWidth";
             m_lblWidth.PaintBorder = false;
-            m_lblWidth.XRiteFontSize = XRite.UI.EFontSize.Level6;
-            m_lblWidth.XRiteFontType = XRite.UI.EFontType.Regular;
+            m_lblWidth.AlraLioFontSize = AlraLio.UI.EFontSize.Level6;
+            m_lblWidth.AlraLioFontType = AlraLio.UI.EFontType.Regular;
             // 
             // m_colorBarNameUserControl
             // 
@@ -204,9 +204,9 @@ namespace ColorBarEditor
             m_btnCreate.Selected = false;
             m_btnCreate.TextVerticalCentered = true;
             m_btnCreate.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            m_btnCreate.XRiteFontSize = XRite.UI.EFontSize.Level6;
-            m_btnCreate.XRiteFontStyle = XRite.UI.EFontStyle.Regular;
-            m_btnCreate.XRiteFontType = XRite.UI.EFontType.Regular;
+            m_btnCreate.AlraLioFontSize = AlraLio.UI.EFontSize.Level6;
+            m_btnCreate.AlraLioFontStyle = AlraLio.UI.EFontStyle.Regular;
+            m_btnCreate.AlraLioFontType = AlraLio.UI.EFontType.Regular;
             m_btnCreate.Click += new System.EventHandler(this.OnCreateButtonClicked);
             // 
             // m_btnWidth
@@ -227,9 +227,9 @@ namespace ColorBarEditor
             m_btnWidth.Selected = false;
             m_btnWidth.TextVerticalCentered = true;
             m_btnWidth.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            m_btnWidth.XRiteFontSize = XRite.UI.EFontSize.Level6;
-            m_btnWidth.XRiteFontStyle = XRite.UI.EFontStyle.Regular;
-            m_btnWidth.XRiteFontType = XRite.UI.EFontType.Regular;
+            m_btnWidth.AlraLioFontSize = AlraLio.UI.EFontSize.Level6;
+            m_btnWidth.AlraLioFontStyle = AlraLio.UI.EFontStyle.Regular;
+            m_btnWidth.AlraLioFontType = AlraLio.UI.EFontType.Regular;
             // 
             // FrmCreateColorBarCapricornBelrero
             // 

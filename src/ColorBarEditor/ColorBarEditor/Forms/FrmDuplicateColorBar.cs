@@ -1,13 +1,13 @@
 using System.Windows.Forms;
 
-using XRite.UI;
+using AlraLio.UI;
 
 namespace ColorBarEditor
 {
-    public class FrmDuplicateColorBar : XRite.UI.TigerStudio.FrmTemplate
+    public class FrmDuplicateColorBar : AlraLio.UI.TigerStudio.FrmTemplate
     {
         private DuplicateColorBarUserControl m_duplicateColorBarUserControl;
-        private XRite.UI.TigerStudio.Buttons.BtnActionHighlighted m_btnDuplicate;
+        private AlraLio.UI.TigerStudio.Buttons.BtnActionHighlighted m_btnDuplicate;
 
         public FrmDuplicateColorBar()
         {
@@ -28,7 +28,7 @@ namespace ColorBarEditor
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmDuplicateColorBar));
             m_duplicateColorBarUserControl = new DuplicateColorBarUserControl();
-            m_btnDuplicate = new XRite.UI.TigerStudio.Buttons.BtnActionHighlighted();
+            m_btnDuplicate = new AlraLio.UI.TigerStudio.Buttons.BtnActionHighlighted();
             SuspendLayout();
 
             // 
@@ -56,9 +56,9 @@ namespace ColorBarEditor
             m_btnDuplicate.Selected = false;
             m_btnDuplicate.TextVerticalCentered = true;
             m_btnDuplicate.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            m_btnDuplicate.XRiteFontSize = XRite.UI.EFontSize.Level5;
-            m_btnDuplicate.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
-            m_btnDuplicate.XRiteFontType = XRite.UI.EFontType.Regular;
+            m_btnDuplicate.AlraLioFontSize = AlraLio.UI.EFontSize.Level5;
+            m_btnDuplicate.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
+            m_btnDuplicate.AlraLioFontType = AlraLio.UI.EFontType.Regular;
             m_btnDuplicate.Click += new System.EventHandler(m_btnDuplicate_Click);
 
             // 

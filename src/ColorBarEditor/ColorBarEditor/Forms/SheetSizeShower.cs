@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using GenericGUI;
 
 using LibraryUI;
-using XRite.UI;
+using AlraLio.UI;
 
 namespace ColorBarEditor
 {

@@ -1,6 +1,6 @@
 using System.Text;
 
-using XRite.ColorEnumerations;
+using AlraLio.ColorEnumerations;
 using ColorBar;
 
 namespace ColorBarEditor

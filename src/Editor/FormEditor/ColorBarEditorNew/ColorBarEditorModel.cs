@@ -4,9 +4,9 @@ using System.Text;
 
 using ATSIICore;
 using ATSIICore.Inks;
-using XRite.ColorEnumerations;
+using AlraLio.ColorEnumerations;
 using ColorBar;
-using XRite.Utility.Application;
+using AlraLio.Utility.Application;
 
 namespace ColorBarEditor
 {
@@ -367,7 +367,7 @@ namespace ColorBarEditor
             {
                 reflectance = new double[31];
                 int index = 0;
-                XRite.ColorEnumerations.ColorStructs.CIELABCOORD lab = colorData.GetLab();
+                AlraLio.ColorEnumerations.ColorStructs.CIELABCOORD lab = colorData.GetLab();
                 reflectance[index++] = lab.L;
                 reflectance[index++] = lab.a;
                 reflectance[index++] = lab.b;

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Resources;
 using System.Windows.Forms;
 using ATSIICore.DefaultSettings;
-using XRite.UI;
-using XRite.UI.Scalable.Control;
-using XRite.Utility;
+using AlraLio.UI;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.Utility;
 using ColorBarEditor.View;
 
 #endregion
@@ -74,16 +74,16 @@ namespace ColorBarEditor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PatchTypeUserControl));
-            this.m_lblTitle = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance1Tint1 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance1Tint2 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance1Tint3 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance2Tint3 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance2Tint2 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance2Tint1 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance3Tint3 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance3Tint2 = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblGrayBalance3Tint1 = new XRite.UI.Scalable.Control.ScalableLabel();
+            this.m_lblTitle = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance1Tint1 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance1Tint2 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance1Tint3 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance2Tint3 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance2Tint2 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance2Tint1 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance3Tint3 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance3Tint2 = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblGrayBalance3Tint1 = new AlraLio.UI.Scalable.Control.ScalableLabel();
             this._btnBreakPatch = new ColorBarEditor.View.BtnBreakPatchType();
             this._btnNotUsed = new ColorBarEditor.View.BtnNotUsedPatchType();
             this._btnPaper = new ColorBarEditor.View.BtnPaperPatchType();
@@ -105,8 +105,8 @@ namespace ColorBarEditor
             this.m_lblTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblTitle.Name = "m_lblTitle";
             this.m_lblTitle.PaintBorder = false;
-            this.m_lblTitle.XRiteFontSize = XRite.UI.EFontSize.LargeSubHeading_Normal;
-            this.m_lblTitle.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblTitle.AlraLioFontSize = AlraLio.UI.EFontSize.LargeSubHeading_Normal;
+            this.m_lblTitle.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance1Tint1
             // 
@@ -117,9 +117,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance1Tint1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance1Tint1.Name = "m_lblGrayBalance1Tint1";
             this.m_lblGrayBalance1Tint1.PaintBorder = false;
-            this.m_lblGrayBalance1Tint1.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance1Tint1.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance1Tint1.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance1Tint1.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance1Tint1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance1Tint1.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance1Tint2
             // 
@@ -130,9 +130,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance1Tint2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance1Tint2.Name = "m_lblGrayBalance1Tint2";
             this.m_lblGrayBalance1Tint2.PaintBorder = false;
-            this.m_lblGrayBalance1Tint2.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance1Tint2.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance1Tint2.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance1Tint2.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance1Tint2.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance1Tint2.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance1Tint3
             // 
@@ -143,9 +143,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance1Tint3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance1Tint3.Name = "m_lblGrayBalance1Tint3";
             this.m_lblGrayBalance1Tint3.PaintBorder = false;
-            this.m_lblGrayBalance1Tint3.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance1Tint3.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance1Tint3.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance1Tint3.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance1Tint3.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance1Tint3.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance2Tint3
             // 
@@ -156,9 +156,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance2Tint3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance2Tint3.Name = "m_lblGrayBalance2Tint3";
             this.m_lblGrayBalance2Tint3.PaintBorder = false;
-            this.m_lblGrayBalance2Tint3.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance2Tint3.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance2Tint3.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance2Tint3.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance2Tint3.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance2Tint3.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance2Tint2
             // 
@@ -169,9 +169,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance2Tint2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance2Tint2.Name = "m_lblGrayBalance2Tint2";
             this.m_lblGrayBalance2Tint2.PaintBorder = false;
-            this.m_lblGrayBalance2Tint2.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance2Tint2.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance2Tint2.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance2Tint2.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance2Tint2.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance2Tint2.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance2Tint1
             // 
@@ -182,9 +182,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance2Tint1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance2Tint1.Name = "m_lblGrayBalance2Tint1";
             this.m_lblGrayBalance2Tint1.PaintBorder = false;
-            this.m_lblGrayBalance2Tint1.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance2Tint1.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance2Tint1.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance2Tint1.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance2Tint1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance2Tint1.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance3Tint3
             // 
@@ -195,9 +195,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance3Tint3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance3Tint3.Name = "m_lblGrayBalance3Tint3";
             this.m_lblGrayBalance3Tint3.PaintBorder = false;
-            this.m_lblGrayBalance3Tint3.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance3Tint3.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance3Tint3.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance3Tint3.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance3Tint3.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance3Tint3.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance3Tint2
             // 
@@ -208,9 +208,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance3Tint2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance3Tint2.Name = "m_lblGrayBalance3Tint2";
             this.m_lblGrayBalance3Tint2.PaintBorder = false;
-            this.m_lblGrayBalance3Tint2.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance3Tint2.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance3Tint2.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance3Tint2.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance3Tint2.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance3Tint2.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // m_lblGrayBalance3Tint1
             // 
@@ -221,9 +221,9 @@ namespace ColorBarEditor
             this.m_lblGrayBalance3Tint1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(91)))), ((int)(((byte)(91)))));
             this.m_lblGrayBalance3Tint1.Name = "m_lblGrayBalance3Tint1";
             this.m_lblGrayBalance3Tint1.PaintBorder = false;
-            this.m_lblGrayBalance3Tint1.XRiteFontSize = XRite.UI.EFontSize.Small;
-            this.m_lblGrayBalance3Tint1.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this.m_lblGrayBalance3Tint1.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this.m_lblGrayBalance3Tint1.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+            this.m_lblGrayBalance3Tint1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this.m_lblGrayBalance3Tint1.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             // 
             // _btnBreakPatch
             // 
@@ -238,9 +238,9 @@ namespace ColorBarEditor
             this._btnBreakPatch.Selected = false;
             this._btnBreakPatch.TextVerticalCentered = true;
             this._btnBreakPatch.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnBreakPatch.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnBreakPatch.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnBreakPatch.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnBreakPatch.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnBreakPatch.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnBreakPatch.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnBreakPatch.Click += new System.EventHandler(this.OnBreakPatchClicked);
             // 
             // _btnNotUsed
@@ -256,9 +256,9 @@ namespace ColorBarEditor
             this._btnNotUsed.Selected = false;
             this._btnNotUsed.TextVerticalCentered = true;
             this._btnNotUsed.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnNotUsed.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnNotUsed.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnNotUsed.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnNotUsed.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnNotUsed.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnNotUsed.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnNotUsed.Click += new System.EventHandler(this.OnNotUsedClicked);
             // 
             // _btnPaper
@@ -274,9 +274,9 @@ namespace ColorBarEditor
             this._btnPaper.Selected = false;
             this._btnPaper.TextVerticalCentered = true;
             this._btnPaper.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnPaper.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnPaper.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnPaper.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnPaper.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnPaper.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnPaper.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnPaper.Click += new System.EventHandler(this.OnPaperClicked);
             // 
             // _btnGrayBalance3
@@ -292,9 +292,9 @@ namespace ColorBarEditor
             this._btnGrayBalance3.Selected = false;
             this._btnGrayBalance3.TextVerticalCentered = true;
             this._btnGrayBalance3.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnGrayBalance3.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnGrayBalance3.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnGrayBalance3.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnGrayBalance3.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnGrayBalance3.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnGrayBalance3.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnGrayBalance3.Click += new System.EventHandler(this.OnGrayBalance3Clicked);
             // 
             // _btnGrayBalance2
@@ -310,9 +310,9 @@ namespace ColorBarEditor
             this._btnGrayBalance2.Selected = false;
             this._btnGrayBalance2.TextVerticalCentered = true;
             this._btnGrayBalance2.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnGrayBalance2.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnGrayBalance2.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnGrayBalance2.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnGrayBalance2.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnGrayBalance2.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnGrayBalance2.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnGrayBalance2.Click += new System.EventHandler(this.OnGrayBalance2Clicked);
             // 
             // _btnGrayBalance1
@@ -328,9 +328,9 @@ namespace ColorBarEditor
             this._btnGrayBalance1.Selected = false;
             this._btnGrayBalance1.TextVerticalCentered = true;
             this._btnGrayBalance1.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnGrayBalance1.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnGrayBalance1.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnGrayBalance1.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnGrayBalance1.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnGrayBalance1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnGrayBalance1.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnGrayBalance1.Click += new System.EventHandler(this.OnGrayBalance1Clicked);
             // 
             // _btn3ColorOverprint
@@ -346,9 +346,9 @@ namespace ColorBarEditor
             this._btn3ColorOverprint.Selected = false;
             this._btn3ColorOverprint.TextVerticalCentered = true;
             this._btn3ColorOverprint.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btn3ColorOverprint.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btn3ColorOverprint.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btn3ColorOverprint.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btn3ColorOverprint.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btn3ColorOverprint.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btn3ColorOverprint.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btn3ColorOverprint.Click += new System.EventHandler(this.On3ColorOverprintClicked);
             // 
             // _btnOverprint
@@ -364,9 +364,9 @@ namespace ColorBarEditor
             this._btnOverprint.Selected = false;
             this._btnOverprint.TextVerticalCentered = true;
             this._btnOverprint.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnOverprint.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnOverprint.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnOverprint.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnOverprint.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnOverprint.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnOverprint.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnOverprint.Click += new System.EventHandler(this.OnOverprintClicked);
             // 
             // _btnTint
@@ -382,9 +382,9 @@ namespace ColorBarEditor
             this._btnTint.Selected = false;
             this._btnTint.TextVerticalCentered = true;
             this._btnTint.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnTint.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnTint.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnTint.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnTint.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnTint.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnTint.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnTint.Click += new System.EventHandler(this.OnTintClicked);
             // 
             // _btnSolid
@@ -400,9 +400,9 @@ namespace ColorBarEditor
             this._btnSolid.Selected = false;
             this._btnSolid.TextVerticalCentered = true;
             this._btnSolid.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this._btnSolid.XRiteFontSize = XRite.UI.EFontSize.Large_Normal;
-            this._btnSolid.XRiteFontStyle = XRite.UI.EFontStyle.Italic;
-            this._btnSolid.XRiteFontType = XRite.UI.EFontType.NormalWeb;
+            this._btnSolid.AlraLioFontSize = AlraLio.UI.EFontSize.Large_Normal;
+            this._btnSolid.AlraLioFontStyle = AlraLio.UI.EFontStyle.Italic;
+            this._btnSolid.AlraLioFontType = AlraLio.UI.EFontType.NormalWeb;
             this._btnSolid.Click += new System.EventHandler(this.OnSolidClicked);
             // 
             // PatchTypeUserControl

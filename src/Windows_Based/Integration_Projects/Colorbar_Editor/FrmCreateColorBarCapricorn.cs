@@ -1,24 +1,24 @@
 #region Namespaces
 using System;
 using ColorBar;
-using XRite.Help.UI;
+using AlraLio.Help.UI;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using XRite.UI.Scalable.Control;
-using XRite.UI.Scalable.Control.Editor;
-using XRite.UI.Scalable.DragAndDrop;
-using XRite.UI.Scalable.Form;
-using XRite.UI.Scalable.Menu;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.UI.Scalable.Control.Editor;
+using AlraLio.UI.Scalable.DragAndDrop;
+using AlraLio.UI.Scalable.Form;
+using AlraLio.UI.Scalable.Menu;
 using Util.Units;
-using XRite.Utility;
-using XRite.Localization;
-using XRite.Utility.Units;
+using AlraLio.Utility;
+using AlraLio.Localization;
+using AlraLio.Utility.Units;
 using ATSIICore.Help;
-using XRite.UI;
+using AlraLio.UI;
 using System.Reflection;
 using LibraryUI;
-using XRite.UI.Scalable;
+using AlraLio.UI.Scalable;
 #endregion
 
 
@@ -28,18 +28,18 @@ namespace ColorBarEditor
     {
         #region Fields
 
-        private XRite.UI.Scalable.Control.Editor.BtnEditorBlank m_btnCreate;
+        private AlraLio.UI.Scalable.Control.Editor.BtnEditorBlank m_btnCreate;
         private ATSIICore.UI.BtnNumeric m_btnWidth;
-        private XRite.UI.Scalable.Control.ScalableLabel m_lblWidthMM;
-        private XRite.UI.Scalable.Control.ScalableLabel m_lblWidth;
+        private AlraLio.UI.Scalable.Control.ScalableLabel m_lblWidthMM;
+        private AlraLio.UI.Scalable.Control.ScalableLabel m_lblWidth;
         private LibraryUI.NameUserControl m_colorBarNameUserControl;
-        private XRite.UI.Scalable.Control.BtnRadio m_rdoNormalColorbar;
-        private XRite.UI.Scalable.Control.BtnRadio m_rdoSolidColorbar;
-        private XRite.UI.Scalable.Control.ScalableLabel m_lblSolidColorbar;
-        private XRite.UI.Scalable.Control.ScalableLabel m_lblNormalColorbar;
+        private AlraLio.UI.Scalable.Control.BtnRadio m_rdoNormalColorbar;
+        private AlraLio.UI.Scalable.Control.BtnRadio m_rdoSolidColorbar;
+        private AlraLio.UI.Scalable.Control.ScalableLabel m_lblSolidColorbar;
+        private AlraLio.UI.Scalable.Control.ScalableLabel m_lblNormalColorbar;
         private readonly System.ComponentModel.Container components;
-        private XRite.UI.Scalable.Control.ScalablePictureBox scalablePictureBox1;
-        private XRite.UI.Scalable.Control.ScalablePictureBox scalablePictureBox2;
+        private AlraLio.UI.Scalable.Control.ScalablePictureBox scalablePictureBox1;
+        private AlraLio.UI.Scalable.Control.ScalablePictureBox scalablePictureBox2;
         private EColorbarType m_selectedColorbarType;
 
         #endregion Fields
@@ -150,17 +150,17 @@ namespace ColorBarEditor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmCreateColorBarCapricorn));
-            this.m_btnCreate = new XRite.UI.Scalable.Control.Editor.BtnEditorBlank();
+            this.m_btnCreate = new AlraLio.UI.Scalable.Control.Editor.BtnEditorBlank();
             this.m_btnWidth = new ATSIICore.UI.BtnNumeric();
-            this.m_lblWidthMM = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblWidth = new XRite.UI.Scalable.Control.ScalableLabel();
+            this.m_lblWidthMM = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblWidth = new AlraLio.UI.Scalable.Control.ScalableLabel();
             this.m_colorBarNameUserControl = new LibraryUI.NameUserControl();
-            this.m_rdoNormalColorbar = new XRite.UI.Scalable.Control.BtnRadio();
-            this.m_rdoSolidColorbar = new XRite.UI.Scalable.Control.BtnRadio();
-            this.m_lblSolidColorbar = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblNormalColorbar = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.scalablePictureBox1 = new XRite.UI.Scalable.Control.ScalablePictureBox();
-            this.scalablePictureBox2 = new XRite.UI.Scalable.Control.ScalablePictureBox();
+            this.m_rdoNormalColorbar = new AlraLio.UI.Scalable.Control.BtnRadio();
+            this.m_rdoSolidColorbar = new AlraLio.UI.Scalable.Control.BtnRadio();
+            this.m_lblSolidColorbar = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblNormalColorbar = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.scalablePictureBox1 = new AlraLio.UI.Scalable.Control.ScalablePictureBox();
+            this.scalablePictureBox2 = new AlraLio.UI.Scalable.Control.ScalablePictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.scalablePictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.scalablePictureBox2)).BeginInit();
             this.SuspendLayout();
@@ -193,9 +193,9 @@ namespace ColorBarEditor
             this.m_btnCreate.Selected = false;
             this.m_btnCreate.TextVerticalCentered = true;
             this.m_btnCreate.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnCreate.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_8;
-            this.m_btnCreate.XRiteFontStyle = XRite.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
-            this.m_btnCreate.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_btnCreate.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_8;
+            this.m_btnCreate.AlraLioFontStyle = AlraLio.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
+            this.m_btnCreate.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             this.m_btnCreate.Click += new System.EventHandler(this.m_btnCreate_Click);
             // 
             // m_btnWidth
@@ -216,9 +216,9 @@ namespace ColorBarEditor
             this.m_btnWidth.PaintBorder = false;
             this.m_btnWidth.TextVerticalCentered = true;
             this.m_btnWidth.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_btnWidth.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_8;
-            this.m_btnWidth.XRiteFontStyle = XRite.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
-            this.m_btnWidth.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_btnWidth.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_8;
+            this.m_btnWidth.AlraLioFontStyle = AlraLio.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
+            this.m_btnWidth.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             // 
             // m_lblWidthMM
             // 
@@ -229,8 +229,8 @@ namespace ColorBarEditor
             this.m_lblWidthMM.ForeColor = System.Drawing.Color.Black;
             this.m_lblWidthMM.Name = "m_lblWidthMM";
             this.m_lblWidthMM.PaintBorder = false;
-            this.m_lblWidthMM.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_8;
-            this.m_lblWidthMM.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_lblWidthMM.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_8;
+            this.m_lblWidthMM.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             // 
             // m_lblWidth
             // 
@@ -241,8 +241,8 @@ namespace ColorBarEditor
             this.m_lblWidth.ForeColor = System.Drawing.Color.Black;
             this.m_lblWidth.Name = "m_lblWidth";
             this.m_lblWidth.PaintBorder = false;
-            this.m_lblWidth.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_8;
-            this.m_lblWidth.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_lblWidth.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_8;
+            this.m_lblWidth.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             // 
             // m_colorBarNameUserControl
             // 
@@ -268,9 +268,9 @@ namespace ColorBarEditor
             this.m_rdoNormalColorbar.Selected = false;
             this.m_rdoNormalColorbar.TextVerticalCentered = true;
             this.m_rdoNormalColorbar.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_rdoNormalColorbar.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_9;
-            this.m_rdoNormalColorbar.XRiteFontStyle = XRite.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
-            this.m_rdoNormalColorbar.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_rdoNormalColorbar.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_9;
+            this.m_rdoNormalColorbar.AlraLioFontStyle = AlraLio.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
+            this.m_rdoNormalColorbar.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             this.m_rdoNormalColorbar.Click += new System.EventHandler(this.OnNormalColorbarRadioClicked);
             // 
             // m_rdoSolidColorbar
@@ -285,9 +285,9 @@ namespace ColorBarEditor
             this.m_rdoSolidColorbar.Selected = false;
             this.m_rdoSolidColorbar.TextVerticalCentered = true;
             this.m_rdoSolidColorbar.TransparentColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.m_rdoSolidColorbar.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_9;
-            this.m_rdoSolidColorbar.XRiteFontStyle = XRite.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
-            this.m_rdoSolidColorbar.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_rdoSolidColorbar.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_9;
+            this.m_rdoSolidColorbar.AlraLioFontStyle = AlraLio.UI.EFontStyle.FONT_STYLE_ENUM_REGULAR;
+            this.m_rdoSolidColorbar.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             this.m_rdoSolidColorbar.Click += new System.EventHandler(this.OnSolidColorbarRadioClicked);
             // 
             // m_lblSolidColorbar
@@ -299,8 +299,8 @@ namespace ColorBarEditor
             this.m_lblSolidColorbar.ForeColor = System.Drawing.Color.Black;
             this.m_lblSolidColorbar.Name = "m_lblSolidColorbar";
             this.m_lblSolidColorbar.PaintBorder = false;
-            this.m_lblSolidColorbar.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_10;
-            this.m_lblSolidColorbar.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_lblSolidColorbar.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_10;
+            this.m_lblSolidColorbar.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             // 
             // m_lblNormalColorbar
             // 
@@ -311,8 +311,8 @@ namespace ColorBarEditor
             this.m_lblNormalColorbar.ForeColor = System.Drawing.Color.Black;
             this.m_lblNormalColorbar.Name = "m_lblNormalColorbar";
             this.m_lblNormalColorbar.PaintBorder = false;
-            this.m_lblNormalColorbar.XRiteFontSize = XRite.UI.EFontSize.FONT_ENUM_10;
-            this.m_lblNormalColorbar.XRiteFontType = XRite.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
+            this.m_lblNormalColorbar.AlraLioFontSize = AlraLio.UI.EFontSize.FONT_ENUM_10;
+            this.m_lblNormalColorbar.AlraLioFontType = AlraLio.UI.EFontType.FONT_TYPE_ENUM_HABANA_ROUNDED;
             // 
             // scalablePictureBox1
             // 

@@ -1,0 +1,7 @@
+namespace ATSIICore
+{
+    public interface IErrorShower
+    {
+        void PopupMessageBoxWithTitle(string message, string title);
+    }
+}

@@ -1,0 +1,10 @@
+namespace ColorBar
+{
+    public class ColorBarSegmentFactory
+    {
+        public virtual ColorBarSegment Create()
+        {
+            return new ColorBarSegment();
+        }
+    }
+}
