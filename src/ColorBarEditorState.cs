@@ -309,7 +309,7 @@ namespace ColorBarEditor
 
             if (m_cbModel.IsPatchSelected)
             {
-                m_cbModel.CBSegment.Patches[m_cbModel.SelectedPatchIndex].WidthMM = (double)newCurrentWidth;
+                ((ColorBar.Patch)m_cbModel.CBSegment.Patches[m_cbModel.SelectedPatchIndex]).WidthMM = (double)newCurrentWidth;
                 m_frmCBEditor.SetView(m_cbModel.CBSegment, m_cbModel.InkWells, m_cbModel.StartIndex, m_cbModel.EndIndex);
 
                 ReloadColorBarInformation();

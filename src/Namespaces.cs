@@ -1,4 +1,26 @@
 // Namespaces that the program's files import but that hold none of the types they use.
-namespace ATSIICore.Utilities.SheetHelpers
-{
-}
+namespace ATSIICore.Colors { }
+namespace ATSIICore.Devices { }
+namespace ATSIICore.Jobs { }
+namespace ATSIICore.PatchAnalysis { }
+namespace ATSIICore.UI.Facade { }
+namespace ATSIICore.Utilities.SheetHelpers { }
+namespace AlraLio.AtSii.ColorEngine.GrayBalance { }
+namespace AlraLio.Color { }
+namespace AlraLio.ColorEnumerations.Conversions { }
+namespace AlraLio.Description { }
+namespace AlraLio.Help { }
+namespace AlraLio.Localizations { }
+namespace AlraLio.OEMInterface { }
+namespace AlraLio.UI.Buttons { }
+namespace AlraLio.UI.Scalable.DragAndDrop { }
+namespace AlraLio.UI.Scalable.Menu { }
+namespace AlraLio.UI.TigerStudio.DefaultInkWellSelectionUserControl { }
+namespace AlraLio.UI.TigerStudio.Ink.RowMajorInkSelection { }
+namespace AlraLio.UI.TigerStudio.Ink.SelectionMode { }
+namespace AlraLio.UI.TigerStudio.Ink.SelectionState { }
+namespace ColorEnumerations { }
+namespace ColorProfiles { }
+namespace Shared.Ticket { }
+namespace TextStringCollectors { }
+namespace Util { }

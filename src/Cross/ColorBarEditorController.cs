@@ -280,7 +280,7 @@ namespace ColorBarEditor
             _currentState.InsertButtonClicked();
         }
 
-        private void ColorBarPatchTypeSelectedHandler(AlraLio.ColorEnumerations.EColorBarPatchType cbPatchType)
+        private void ColorBarPatchTypeSelectedHandler(EColorBarPatchType cbPatchType)
         {
             _currentState.ColorBarPatchTypeSelectedHandler(cbPatchType);
         }

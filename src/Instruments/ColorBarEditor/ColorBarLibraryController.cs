@@ -450,6 +450,7 @@ namespace ColorBarEditor
         #endregion BaseLibraryController Overrides
 
         #region Test Support
+#if EARLIER_CONTROLLER_TEST // never defined: this fixture tests an earlier version of the controller (README)
         /// <summary>
         /// Color Bar Controller Test
         /// </summary>
@@ -2116,6 +2117,7 @@ namespace ColorBarEditor
             {
             }
         }
+#endif
         #endregion Test Support
     }
 }

@@ -1,0 +1,9 @@
+namespace ATSIICore
+{
+    /// <summary>
+    /// The measurement condition holder of a program without a connected instrument.
+    /// </summary>
+    public class CurrentMeasurementConditionHolder : ICurrentMeasurementConditionHolder
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace ATSIICore.Editors
+{
+    /// <summary>
+    /// The kinds of library editors.
+    /// </summary>
+    public enum EEditorType
+    {
+        Colorbar
+    }
+}

@@ -1,0 +1,9 @@
+namespace ATSIICore
+{
+    /// <summary>
+    /// The options measurements are taken with.
+    /// </summary>
+    public interface IMeasurementOptions
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ATSIICore.TargetTolerance
+{
+    /// <summary>
+    /// The tolerances of a target patch.
+    /// </summary>
+    public class TarTolData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace AlraLio.Containers
+{
+    /// <summary>
+    /// An item that a library list shows.
+    /// </summary>
+    public interface ITargetColorContainer
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace AlraLio.UI.Scalable.Control.Editor
+{
+    /// <summary>
+    /// A plain editor button; its text comes from the owner's resources.
+    /// </summary>
+    public class BtnEditorBlank : ScalableButton
+    {
+        public BtnEditorBlank()
+        {
+            Init();
+        }
+    }
+}
