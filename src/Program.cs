@@ -24,10 +24,20 @@ namespace ColorBarEditor
         public static void Main()
         {
             Application.EnableVisualStyles();
-            string iniFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ColorBarEditor", "ColorBarEditor.ini");
-            IINIFileFactory iniFileFactory = new INIFileFactory(iniFile);
-            FrmColorBarLibrary window = new FrmColorBarLibrary();
-            Start(window, new ColorBarLibraryShower(window), new SheetSizeShower(), iniFileFactory);
+            FrmColorBarLibrary window;
+            try
+            {
+                string iniFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ColorBarEditor", "ColorBarEditor.ini");
+                IINIFileFactory iniFileFactory = new INIFileFactory(iniFile);
+                window = new FrmColorBarLibrary();
+                Start(window, new ColorBarLibraryShower(window), new SheetSizeShower(), iniFileFactory);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("Error during startup. The application will stop") + "\r\n" + ex.Message,
+                    ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("Application Error"));
+                return;
+            }
             Application.Run(window);
         }
 
@@ -37,7 +47,8 @@ namespace ColorBarEditor
             ATS2IniFile ats2IniFile = new ATS2IniFile(iniFileFactory);
             InstrumentOptions instrumentOptions = new InstrumentOptions(iniFileFactory);
             IMeasurementOptions measurementOptions = new PressToolOptionsFromIniFile(iniFileFactory);
-            EApplicationType applicationType = EApplicationType.ColorBarEditor;
+            ApplicationOptions.Load(iniFileFactory);
+            EApplicationType applicationType = ApplicationOptions.ApplicationType;
 
             ColorBarDataSourceFactory dataSourceFactory = new ColorBarDataSourceFactory(ats2IniFile.GetColorBarLibraryFile());
             PdfColorbarReader pdfReader = new PdfColorbarReader(new XRefReader(),

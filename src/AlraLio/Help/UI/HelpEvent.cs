@@ -55,6 +55,7 @@ namespace AlraLio.Help.UI
                 dialog.Controls.Add(text);
                 dialog.Controls.Add(close);
                 dialog.CancelButton = close;
+                dialog.ActiveControl = close;
                 dialog.ShowDialog(m_owner);
             }
         }
