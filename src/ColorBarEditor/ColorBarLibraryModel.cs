@@ -22,10 +22,8 @@ namespace ColorBarEditor
         private readonly EIllumObs m_eIllumObs;
         private readonly EDensityStatus m_eDensityStatus;
         private readonly EApplicationType m_applicationType;
-        private readonly IDefaultSystemCalSpaceType m_defaultSystemCalSpaceType;
         private ColorBarDataSource m_colorBarDataSource;
         private ArrayList m_itemNames = new ArrayList();
-        private InkWellsInterface m_inkWells;
 
         public ColorBarLibraryModel(ColorBarDataSourceFactory dataSourceFactory, IDefaultSettingsDataSource defaultSettingsDataSource, IColorbarReader colorbarReader,
             EIllumObs eIllumObs, EDensityStatus eDensityStatus, EApplicationType applicationType, bool unused, ATS2IniFile ats2IniFile,
@@ -37,14 +35,12 @@ namespace ColorBarEditor
             m_eIllumObs = eIllumObs;
             m_eDensityStatus = eDensityStatus;
             m_applicationType = applicationType;
-            m_defaultSystemCalSpaceType = defaultSystemCalSpaceType;
             Ats2INIFile = ats2IniFile;
-            m_inkWells = new InkWells(ats2IniFile);
         }
 
         protected ColorBarLibraryModel()
         {
-            m_inkWells = new InkWells(new ATS2IniFile(new AlraLio.Utility.IniFile.TestingINIFileFactory()));
+            Ats2INIFile = new ATS2IniFile(new AlraLio.Utility.IniFile.TestingINIFileFactory());
         }
 
         public virtual ColorBarDataSource ColorBarDataSource
@@ -169,9 +165,10 @@ namespace ColorBarEditor
             get { return m_defaultSettingsDataSource.LoadDefaultTintPercents(); }
         }
 
+        /// <summary>The inks saved in the INI file, read again each time, so that an editor opened later gets the inks changed since.</summary>
         public InkWellsInterface InkWells
         {
-            get { return m_inkWells; }
+            get { return new InkWells(Ats2INIFile); }
         }
 
         /// <summary>The paper the bars are shown on: a plain white stock.</summary>

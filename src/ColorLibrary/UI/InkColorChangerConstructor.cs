@@ -11,7 +11,7 @@ namespace ColorLibrary.UI
     {
         public InkColorChangerPresenter GetInkColorChangerPresenter(IInkChooserView view, InkColorChangerModel model, ColorDataSourceFactory factory, ATS2IniFile ats2IniFile)
         {
-            return new InkColorChangerPresenter(view, model);
+            return new InkColorChangerPresenter(view, model, factory.OpenColorLibrary());
         }
     }
 }
