@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AlraLio.Utility.IniFile;
 using ColorBar;
@@ -151,19 +150,17 @@ namespace ColorBarEditor.Test
 
         private void Click(string action)
         {
-            Click(m_window.ActionsView, action);
+            LibraryWindowSupport.Click(m_window, action);
         }
 
         private static void Click(Control parent, string text)
         {
-            Control button = parent.Controls.Cast<Control>().Single(c => c.Text == text);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            LibraryWindowSupport.Click(parent, text);
         }
 
-        /// <summary>Raises one of the editor form's events, as its controls do.</summary>
         private static void Raise(Form form, string eventName, params object[] args)
         {
-            ((Delegate)typeof(FormColorBarEditor).GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).DynamicInvoke(args);
+            LibraryWindowSupport.Raise((FormColorBarEditor)form, eventName, args);
         }
 
         private XMLColorBarDataSource Library()

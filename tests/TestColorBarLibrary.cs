@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AlraLio.Utility.IniFile;
 using ATSIICore.Editors;
@@ -137,7 +136,7 @@ namespace ColorBarEditor.Test
         {
             m_window = new FrmColorBarLibrary();
             m_shower = new AnsweringShower();
-            Program.Start(m_window, m_shower, new FixedSheetSize(), new INIFileFactory(Path.Combine(m_folder, "ColorBarEditor.ini")));
+            Program.Start(m_window, m_shower, new LibraryWindowSupport.FixedSheetSize(), new INIFileFactory(Path.Combine(m_folder, "ColorBarEditor.ini")));
         }
 
         private void Import(string file)
@@ -148,8 +147,7 @@ namespace ColorBarEditor.Test
 
         private void Click(string action)
         {
-            Control button = m_window.ActionsView.Controls.Cast<Control>().Single(c => c.Text == action);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            LibraryWindowSupport.Click(m_window, action);
         }
 
         private XMLColorBarDataSource Library()
@@ -175,19 +173,6 @@ namespace ColorBarEditor.Test
                 source.StoreColorBarDefinition(definition);
             }
             return file;
-        }
-
-        private class FixedSheetSize : ISheetSizeShower
-        {
-            public bool Show()
-            {
-                return true;
-            }
-
-            public double SheetSize
-            {
-                get { return 0; }
-            }
         }
 
         /// <summary>Answers the library's dialogs from queues, as the user would.</summary>

@@ -45,9 +45,9 @@ namespace AlraLio.UI.TigerStudio
             m_lblTitle = new ScalableLabel
             {
                 Location = new Point(20, 20),
-                Size = new Size(400, 27),
+                AutoSize = true,
                 ForeColor = m_titleColor,
-                AlraLioFontSize = EFontSize.Large,
+                AlraLioFontSize = EFontSize.Medium,
                 AlraLioFontStyle = EFontStyle.Bold
             };
             m_btnClose = CreateTitleButton("X");
@@ -123,7 +123,10 @@ namespace AlraLio.UI.TigerStudio
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            m_lblTitle.Text = Text;
+            if (m_lblTitle != null)
+            {
+                m_lblTitle.Text = Text;
+            }
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -151,6 +154,20 @@ namespace AlraLio.UI.TigerStudio
             {
                 e.Graphics.DrawRectangle(pen, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             }
+        }
+
+        /// <summary>
+        /// A window disposed while it is shown modally is closed instead: Mono's modal loop, when the
+        /// window's handle goes first, returns without giving input back to the window below.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && Visible)
+            {
+                Close();
+                return;
+            }
+            base.Dispose(disposing);
         }
 
         private static ScalableButton CreateTitleButton(string text)

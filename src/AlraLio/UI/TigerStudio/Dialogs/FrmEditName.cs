@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AlraLio.UI.Scalable.Control;
 using AlraLio.UI.TigerStudio.Buttons;
 using LibraryUI;
 
@@ -13,6 +14,7 @@ namespace AlraLio.UI.TigerStudio.Dialogs
     public class FrmEditName : System.Windows.Forms.Form, INameUserControl
     {
         #region members
+        private readonly ScalableLabel m_lblTitle;
         private readonly BtnEditBox m_edtbxName;
         private readonly BtnAction m_btnCancel;
         private readonly BtnActionHighlighted m_btnOk;
@@ -26,28 +28,40 @@ namespace AlraLio.UI.TigerStudio.Dialogs
             MaximizeBox = false;
             ShowInTaskbar = false;
             BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
-            ClientSize = new Size(440, 152);
+            ClientSize = new Size(440, 188);
 
+            m_lblTitle = new ScalableLabel
+            {
+                Location = new Point(24, 16),
+                Size = new Size(392, 24),
+                ForeColor = System.Drawing.Color.FromArgb(91, 91, 91),
+                AlraLioFontSize = EFontSize.Medium,
+                AlraLioFontStyle = EFontStyle.Bold
+            };
             m_edtbxName = new BtnEditBox
             {
-                Location = new Point(24, 24),
+                Location = new Point(24, 52),
                 Size = new Size(392, 36),
                 ForeColor = System.Drawing.Color.FromArgb(91, 91, 91)
             };
-            m_btnCancel = new BtnAction { Text = "Cancel", Location = new Point(24, 84), ForeColor = System.Drawing.Color.White };
-            m_btnOk = new BtnActionHighlighted { Text = "OK", Location = new Point(230, 84), ForeColor = System.Drawing.Color.White };
+            m_btnCancel = new BtnAction { Text = "Cancel", Location = new Point(24, 120), ForeColor = System.Drawing.Color.White };
+            m_btnOk = new BtnActionHighlighted { Text = "OK", Location = new Point(230, 120), ForeColor = System.Drawing.Color.White };
             m_btnCancel.Click += OnCancelClicked;
             m_btnOk.Click += OnOkClicked;
 
-            Controls.AddRange(new System.Windows.Forms.Control[] { m_edtbxName, m_btnCancel, m_btnOk });
+            Controls.AddRange(new System.Windows.Forms.Control[] { m_lblTitle, m_edtbxName, m_btnCancel, m_btnOk });
         }
 
         /// <summary>
-        /// The dialog's title.
+        /// The dialog's title, shown in it and as its caption.
         /// </summary>
         public string TitleText
         {
-            set { Text = value; }
+            set
+            {
+                Text = value;
+                m_lblTitle.Text = value;
+            }
         }
 
         public string ItemName

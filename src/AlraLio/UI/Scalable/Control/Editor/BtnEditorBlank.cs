@@ -7,6 +7,7 @@ namespace AlraLio.UI.Scalable.Control.Editor
     {
         public BtnEditorBlank()
         {
+            ForeColor = System.Drawing.Color.White;
             Init();
         }
     }
