@@ -38,15 +38,10 @@ namespace ColorBar.UI
         private const int FRAME_ROOM = 4;
         private const int DEFAULT_WINDOW = 10;
 
-        private const int FIRST_REPEAT_DELAY = 400;
-        private const int REPEAT_INTERVAL = 90;
-
         private static readonly Color HIGHLIGHT_COLOR = Color.FromArgb(0, 102, 204);
         private static readonly Color TRACK_COLOR = Color.FromArgb(228, 228, 228);
         private static readonly Color TRACK_BORDER_COLOR = Color.FromArgb(200, 200, 200);
         private static readonly Color ARROW_COLOR = Color.FromArgb(212, 212, 212);
-        private static readonly Color ARROW_HOT_COLOR = Color.FromArgb(196, 196, 196);
-        private static readonly Color ARROW_PRESSED_COLOR = Color.FromArgb(170, 170, 170);
         private static readonly Color GLYPH_COLOR = Color.FromArgb(64, 64, 64);
         private static readonly Color GLYPH_DISABLED_COLOR = Color.FromArgb(170, 170, 170);
         private static readonly Color NUMBER_COLOR = Color.FromArgb(80, 80, 80);
@@ -77,10 +72,6 @@ namespace ColorBar.UI
 
         private EHitKind m_pressedKind = EHitKind.NONE;
         private int m_iPressedIndex = -1;
-        private EHitKind m_hotKind = EHitKind.NONE;
-        private bool m_bShifting;
-        private EBarDirection m_shiftDirection;
-        private readonly System.Windows.Forms.Timer m_repeatTimer;
 
         private Font m_numberFont;
         private Font m_numberBoldFont;
@@ -88,7 +79,7 @@ namespace ColorBar.UI
         /// <summary>A click on a patch, with the patch's index; raised only while <see cref="AllowSelectPatches"/> is set.</summary>
         public event Action<int> ePatchSelectedEventHandler;
 
-        /// <summary>A press on an arrow button (repeated while it is held), with the direction to shift the view.</summary>
+        /// <summary>A press on an arrow button, with the direction to shift the view; raised only when the view can shift that way.</summary>
         public event Action<EBarDirection> eBarShiftedEventHandler;
 
         /// <summary>A click on the overview, with the window of the current length around the clicked patch.</summary>
@@ -105,9 +96,6 @@ namespace ColorBar.UI
                 | ControlStyles.ResizeRedraw
                 | ControlStyles.SupportsTransparentBackColor, true);
             DoubleBuffered = true;
-
-            m_repeatTimer = new System.Windows.Forms.Timer();
-            m_repeatTimer.Tick += RepeatTimerTick;
         }
 
         /// <summary>Whether a click on a patch selects it and raises <see cref="ePatchSelectedEventHandler"/>.</summary>
@@ -147,7 +135,6 @@ namespace ColorBar.UI
         /// </summary>
         public void InitColorBarViews()
         {
-            StopShifting();
             m_segment = null;
             m_inks = null;
             m_iStart = 0;
@@ -358,20 +345,9 @@ namespace ColorBar.UI
 
         private void DrawArrow(Graphics g, Rectangle rect, EBarDirection direction, StripLayout layout)
         {
-            EHitKind kind = direction == EBarDirection.LEFT ? EHitKind.LEFT_ARROW : EHitKind.RIGHT_ARROW;
             bool enabled = CanShift(direction);
-            Color back = ARROW_COLOR;
-            if (enabled && m_bShifting && m_shiftDirection == direction)
-            {
-                back = ARROW_PRESSED_COLOR;
-            }
-            else if (enabled && m_hotKind == kind)
-            {
-                back = ARROW_HOT_COLOR;
-            }
-
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            FillRoundedRectangle(g, rect, back, TRACK_BORDER_COLOR, layout.Px(6));
+            FillRoundedRectangle(g, rect, ARROW_COLOR, TRACK_BORDER_COLOR, layout.Px(6));
 
             float half = Math.Min(rect.Width, rect.Height) * 0.22f;
             float cx = rect.Left + rect.Width / 2f;
@@ -878,10 +854,10 @@ namespace ColorBar.UI
             switch (kind)
             {
                 case EHitKind.LEFT_ARROW:
-                    StartShifting(EBarDirection.LEFT);
+                    RaiseBarShifted(EBarDirection.LEFT);
                     break;
                 case EHitKind.RIGHT_ARROW:
-                    StartShifting(EBarDirection.RIGHT);
+                    RaiseBarShifted(EBarDirection.RIGHT);
                     break;
                 default:
                     m_pressedKind = kind;
@@ -893,7 +869,6 @@ namespace ColorBar.UI
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            StopShifting();
             if (e.Button != MouseButtons.Left)
             {
                 return;
@@ -928,65 +903,6 @@ namespace ColorBar.UI
             }
         }
 
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            int index;
-            EHitKind kind = HitTest(e.Location, out index);
-            if ((kind == EHitKind.LEFT_ARROW && !CanShift(EBarDirection.LEFT))
-                || (kind == EHitKind.RIGHT_ARROW && !CanShift(EBarDirection.RIGHT))
-                || (kind == EHitKind.PATCH && !m_bAllowSelectPatches))
-            {
-                kind = EHitKind.NONE;
-            }
-            SetHot(kind);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            SetHot(EHitKind.NONE);
-        }
-
-        protected override void OnMouseCaptureChanged(EventArgs e)
-        {
-            base.OnMouseCaptureChanged(e);
-            if (!Capture)
-            {
-                StopShifting();
-            }
-        }
-
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            if (!Visible)
-            {
-                StopShifting();
-            }
-        }
-
-        /// <summary>Shows the hand over what can be clicked, and lights the arrow under the mouse.</summary>
-        private void SetHot(EHitKind kind)
-        {
-            if (kind == m_hotKind)
-            {
-                return;
-            }
-            bool arrowChanged = IsArrow(kind) || IsArrow(m_hotKind);
-            m_hotKind = kind;
-            Cursor = kind == EHitKind.NONE ? null : Cursors.Hand;
-            if (arrowChanged)
-            {
-                Invalidate();
-            }
-        }
-
-        private static bool IsArrow(EHitKind kind)
-        {
-            return kind == EHitKind.LEFT_ARROW || kind == EHitKind.RIGHT_ARROW;
-        }
-
         /// <summary>Raises the view selection for the window of the current length around the patch at index.</summary>
         private void SelectViewAround(int index)
         {
@@ -1007,47 +923,13 @@ namespace ColorBar.UI
             }
         }
 
-        private void StartShifting(EBarDirection direction)
+        /// <summary>Raises the shift of the view in the direction, if there is somewhere to shift to.</summary>
+        private void RaiseBarShifted(EBarDirection direction)
         {
             if (!CanShift(direction))
             {
                 return;
             }
-            m_bShifting = true;
-            m_shiftDirection = direction;
-            Invalidate();
-            RaiseBarShifted(direction);
-
-            if (m_bShifting)
-            {
-                m_repeatTimer.Interval = FIRST_REPEAT_DELAY;
-                m_repeatTimer.Start();
-            }
-        }
-
-        private void StopShifting()
-        {
-            m_repeatTimer.Stop();
-            if (m_bShifting)
-            {
-                m_bShifting = false;
-                Invalidate();
-            }
-        }
-
-        private void RepeatTimerTick(object sender, EventArgs e)
-        {
-            if (!m_bShifting || (Control.MouseButtons & MouseButtons.Left) == 0 || !CanShift(m_shiftDirection))
-            {
-                StopShifting();
-                return;
-            }
-            m_repeatTimer.Interval = REPEAT_INTERVAL;
-            RaiseBarShifted(m_shiftDirection);
-        }
-
-        private void RaiseBarShifted(EBarDirection direction)
-        {
             Action<EBarDirection> handler = eBarShiftedEventHandler;
             if (handler != null)
             {
@@ -1061,8 +943,6 @@ namespace ColorBar.UI
         {
             if (disposing)
             {
-                m_repeatTimer.Stop();
-                m_repeatTimer.Dispose();
                 DisposeFonts();
             }
             base.Dispose(disposing);
