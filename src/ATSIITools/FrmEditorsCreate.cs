@@ -28,12 +28,6 @@ namespace ATSIITools
             AcceptButton = m_btnNext;
         }
 
-        /// <summary>The form itself, as the dialog that asks for the name.</summary>
-        public Form UserControlForm
-        {
-            get { return this; }
-        }
-
         protected virtual void OnHelpClicked(object sender, EventArgs e)
         {
         }
