@@ -78,6 +78,13 @@ namespace ColorBarEditor.Test
             Import(pdf);
             Assert.AreEqual(140, Library().LoadColorBarDefinition("five colors").PatchCount);
 
+            string crlf = Path.Combine(m_folder, "crlf.pdf");
+            string body = "%PDF-1.4\r\n1 0 obj\r\n<</Length 0>>stream\r\n/OC /MC0 BDC\r\n0 0 0 1 k\r\n14.1732 14.1732 14.1732 14.1732 re\r\nf\r\n"
+                + "1 0 0 0 k\r\n28.3464 14.1732 14.1732 14.1732 re\r\nf\r\nEMC\r\nendstream\r\nendobj\r\n";
+            File.WriteAllText(crlf, body + "xref\r\n0 2\r\n0000000000 65535 f \r\n0000000010 00000 n \r\ntrailer\r\n<< /Size 2 >>\r\nstartxref\r\n" + body.Length + "\r\n%%EOF\r\n");
+            Import(crlf);
+            Assert.AreEqual(2, Library().LoadColorBarDefinition("crlf").PatchCount, "CR LF line ends");
+
             string empty = Path.Combine(m_folder, "empty.pdf");
             File.WriteAllText(empty, "%PDF-1.4\nxref\n0 1\n0000000000 65535 f \ntrailer\n<< /Size 1 >>\nstartxref\n9\n%%EOF\n");
             Import(empty);

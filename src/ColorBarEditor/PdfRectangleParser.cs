@@ -30,7 +30,7 @@ namespace ColorBarEditor
                 {
                     text = text.Substring(0, endIndex);
                     if (text.IndexOf("/MC0 BDC") >= 0)
-                        blocks.Add(text.Split('\n', '\r'));
+                        blocks.Add(text.Split(new[] { "\r\n", "\n", "\r" }, StringSplitOptions.None));
                 }
             }
             return blocks.ToArray();
