@@ -270,12 +270,13 @@ namespace ColorBarEditor.Test
         }
 
         [Test]
-        public void test_SaveWarnsOfABreakAtTheStartOrEndButSaves()
+        public void test_SaveRefusesABreakAtTheStartOrEnd()
         {
-            Open(Bar("B", Patch.CreateBreak(20, 5, true, 0), Patch.CreateSolid(1, 5, 5, true, 1), Patch.CreateBreak(20, 5, true, 2)), EApplicationType.PRODUCTION, Save);
+            Open(Bar("S", Patch.CreateBreak(20, 5, true, 0), Patch.CreateSolid(1, 5, 5, true, 1)), EApplicationType.PRODUCTION, Save);
+            Open(Bar("E", Patch.CreateSolid(1, 5, 5, true, 0), Patch.CreateBreak(20, 5, true, 1)), EApplicationType.PRODUCTION, Save);
 
             Assert.AreEqual(new[] { "A color bar cannot start with a break patch.", "A color bar cannot end with a break patch." }, m_shower.Messages);
-            Assert.AreEqual(new[] { "Break", "SOLID 1/100", "Break" }, Patches("B"), "the enum names BREAK Break too");
+            CollectionAssert.IsEmpty(Library().ListColorBarNames());
         }
 
         [Test]

@@ -261,10 +261,12 @@ namespace ColorBarEditor
             if (this._cbModel.IsFirstPatchBreak())
             {
                 _shower.PopupMessageBoxWithTitle(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("NoBreakPatchAtStartOfColorBar"), ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("COLOR BAR EDITOR"));
+                return;
             }
             if (this._cbModel.IsLastPatchBreak())
             {
                 _shower.PopupMessageBoxWithTitle(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("NoBreakPatchAtEndOfColorBar"),ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("COLOR BAR EDITOR"));
+                return;
             }
             this._currentState.SaveButtonClicked();
             this._cbModel.SaveButtonClicked = true;
