@@ -280,6 +280,18 @@ namespace ColorBarEditor.Test
         }
 
         [Test]
+        public void test_TintButtonsShowEveryTintOfTheLastInitialize()
+        {
+            using (TintValueUserControl tints = new TintValueUserControl())
+            {
+                tints.Initialize(new[] { 25 });
+                tints.Initialize(new[] { 25, 50, 75 });
+                Control third = (Control)typeof(TintValueUserControl).GetField("m_btnTint3", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tints);
+                Assert.IsTrue(third.Visible);
+            }
+        }
+
+        [Test]
         public void test_RepeatRunsFromFirstToLastPatchInEitherOrder_RefusesInsertAndBreakPatches()
         {
             TestEditorForm form = Open(Bar("R", Patch.CreateSolid(1, 5, 5, true, 0), Patch.CreateBreak(20, 5, true, 1), Patch.CreateSolid(2, 5, 5, true, 2),

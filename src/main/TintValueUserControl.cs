@@ -94,6 +94,7 @@ namespace ColorBarEditor
             for (; iTintLoop < iTints.Length; iTintLoop++)
             {
                 ChangeTintValue((ETint)iTintLoop, iTints[iTintLoop]);
+                _hashTintToButtons[(ETint)iTintLoop].Visible = true;
             }
 
             //turn off visibility of unspecified tint buttons
