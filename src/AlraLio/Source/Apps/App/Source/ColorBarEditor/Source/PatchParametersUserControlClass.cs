@@ -58,7 +58,8 @@ namespace ColorBarEditor
         {
             m_bResetValue = true;
             IUnit currentUnit = UnitSystem.GetSystemUnit();
-            m_btnNumeric.SetMinValue((float)new Length(d, Millimeter.self).getValueAs(currentUnit));
+            m_dMinPatchWidth = (decimal)new Length(d, Millimeter.self).getValueAs(currentUnit);
+            m_btnNumeric.SetMinValue((float)m_dMinPatchWidth);
             m_bResetValue = false;
         }
 		#endregion
