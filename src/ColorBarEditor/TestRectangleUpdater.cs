@@ -42,7 +42,7 @@ namespace ColorBarEditor
         {
             var rects = new[] { new ColorRectangle(), new ColorRectangle(), new ColorRectangle(), new ColorRectangle() };
             for (int i = rects.Length - 1; i >= 0; i--)
-                rects[i].SpotColor = i;
+                rects[i].SpotColor = rects.Length - 1 - i;
             List<ColorRectangle> res = _target.UpdateColorRectangles(rects);
             Assert.AreEqual(4, res.Count);
             for (int i = 0; i < res.Count; i++)
