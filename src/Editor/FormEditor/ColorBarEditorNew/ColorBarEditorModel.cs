@@ -401,7 +401,7 @@ namespace ColorBarEditor
 
 			m_cbDef.RemovePatch( SelectedPatch );
 
-			if (SelectedPatchIndex > 1)
+			if (SelectedPatchIndex > 0)
 			{
 				Patch patchBeforeRemoved = m_cbDef.GetPatch( SelectedPatchIndex - 1 );
 			    Patch selectedPatch = m_cbDef.GetPatch( SelectedPatchIndex );
