@@ -280,7 +280,16 @@ namespace ColorBarEditor
             if (m_model.IsItemSelectionListSelected)
             {
                 ColorBarLibraryModel model = (ColorBarLibraryModel)m_model;
-                ColorBarDefinition colorBarDefinition = model.GetSelectedColorBarDefinition();
+                ColorBarDefinition colorBarDefinition;
+                try
+                {
+                    colorBarDefinition = model.GetSelectedColorBarDefinition();
+                }
+                catch (Exception ex)
+                {
+                    m_shower.PopupErrorMessageBox(ex);
+                    return;
+                }
 
                 string filename = m_shower.PopupExportFileDialogWithDefaultFileName(m_model.GetFileFilterString(false), colorBarDefinition.Name);
 
