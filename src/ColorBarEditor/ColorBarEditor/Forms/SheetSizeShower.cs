@@ -13,6 +13,7 @@ namespace ColorBarEditor
 
         public bool Show()
         {
+            m_dialog?.Dispose();
             m_dialog = new DlgSheetSize();
             return m_dialog.ShowDialog() == DialogResult.OK;
         }

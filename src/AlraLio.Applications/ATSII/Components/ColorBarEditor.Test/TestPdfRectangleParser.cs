@@ -32,7 +32,7 @@ namespace ColorBarEditor.Test
 		[Test]
 		public void  test_GetRectangleBlocks()
 		{
-			Stream stream = new FileStream(@"..\..\..\Components\AlraLio.Utility\TestData\5_color_dp.pdf", FileMode.Open);			
+			using Stream stream = new FileStream(@"..\..\..\Components\AlraLio.Utility\TestData\5_color_dp.pdf", FileMode.Open);			
 
 			var offsets = xRefReader.FindUniqueNonFreeOffsets(stream);
 			string[][] blocks = target.GetRectangleBlocks(offsets, stream);
