@@ -107,7 +107,7 @@ namespace ColorBarEditor
 		#region Event(s)
 		private void m_rbCreate_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (this.eEditModeChangedEventHandler != null)
+			if (m_rbCreate.Checked && this.eEditModeChangedEventHandler != null)
 			{
 				this.eEditModeChangedEventHandler(EEditMode.CREATE);
 			}
@@ -115,7 +115,7 @@ namespace ColorBarEditor
 
 		private void m_rbModify_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (this.eEditModeChangedEventHandler != null)
+			if (m_rbModify.Checked && this.eEditModeChangedEventHandler != null)
 			{
 				this.eEditModeChangedEventHandler(EEditMode.MODIFY);
 			}
