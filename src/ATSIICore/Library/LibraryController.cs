@@ -131,8 +131,9 @@ namespace ATSIICore.Library
                         : string.Format("A {0} named [{1}] is already in the library. Please enter another name.", m_model.GetLibraryType(), name));
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_shower.PopupErrorMessageBox(ex);
             }
             return false;
         }
