@@ -31,14 +31,14 @@ namespace ColorBarEditor
 
         public delegate void AddRepeatEventHandler();
 
-        public delegate void BarShiftedEventHandheld(
+        public delegate void BarShiftedEventHandler(
             ColorBarViewsControl.EBarDirection direction
             );
 
         public delegate void CBHeightChangedEventHandler(decimal newHeight);
 
         public delegate void CBStandardWidthChangedEventHandler(
-            decimal newStandardHeight
+            decimal newStandardWidth
             );
 
         public delegate void CancelButtonClickedEventHandler();
@@ -97,7 +97,7 @@ namespace ColorBarEditor
 
         public event DeleteButtonClickedDelegate eDeleteButtonClickedDelegate;
 
-        public event BarShiftedEventHandheld eBarShiftedEventHandler;
+        public event BarShiftedEventHandler eBarShiftedEventHandler;
 
         public event FullViewSelectedEventHandler eFullViewSelectedEventHandler;
 
@@ -1564,24 +1564,24 @@ namespace ColorBarEditor
             }
         }
 
-        private void OnMinimumStandardWidthViolated(double obj)
+        private void OnMinimumStandardWidthViolated(double minValue)
         {
-            m_shower.PopupMessageBox( string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchValueViolatedMessage"), Math.Round(obj, 2)));                
+            m_shower.PopupMessageBox( string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchValueViolatedMessage"), Math.Round(minValue, 2)));                
         }
 
-        private void OnMaximumStandardWidthViolated(double obj)
+        private void OnMaximumStandardWidthViolated(double maxValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueViolatedMessage"), Math.Round(obj, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueViolatedMessage"), Math.Round(maxValue, 2)));                
         }
 
-        private void OnMinimumStandardHeightViolated(double obj)
+        private void OnMinimumStandardHeightViolated(double minValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchHeightValueViolatedMessage"), Math.Round(obj, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchHeightValueViolatedMessage"), Math.Round(minValue, 2)));                
         }
 
-        private void OnMaximumStandardHeightViolated(double obj)
+        private void OnMaximumStandardHeightViolated(double maxValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueHeightViolatedMessage"), Math.Round(obj, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueHeightViolatedMessage"), Math.Round(maxValue, 2)));                
         }
 
 

@@ -27,8 +27,8 @@ namespace ColorBarEditor
             FrmColorBarLibrary window;
             try
             {
-                string iniFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ColorBarEditor", "ColorBarEditor.ini");
-                IINIFileFactory iniFileFactory = new INIFileFactory(iniFile);
+                string iniFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ColorBarEditor", "ColorBarEditor.ini");
+                IINIFileFactory iniFileFactory = new INIFileFactory(iniFilePath);
                 window = new FrmColorBarLibrary();
                 Start(window, new ColorBarLibraryShower(window), new SheetSizeShower(), iniFileFactory);
             }

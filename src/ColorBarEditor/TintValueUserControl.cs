@@ -176,11 +176,11 @@ namespace ColorBarEditor
                 DeselectTintValues();
                 SetAsSelected(tint);
 
-                FireSelectedScalableControlEvent(tint);
+                FireTintValueSelectedEvent(tint);
             }
         }
 
-        private void FireSelectedScalableControlEvent(ETint tint)
+        private void FireTintValueSelectedEvent(ETint tint)
         {
             eTintValueSelectedEventHandler?.Invoke(GetTintValue(tint));
         }
@@ -518,84 +518,84 @@ namespace ColorBarEditor
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint1);
-            FireSelectedScalableControlEvent(ETint.Tint1);
+            FireTintValueSelectedEvent(ETint.Tint1);
         }
 
         private void OnTintClicked2(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint2);
-            FireSelectedScalableControlEvent(ETint.Tint2);
+            FireTintValueSelectedEvent(ETint.Tint2);
         }
 
         private void OnTintClicked3(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint3);
-            FireSelectedScalableControlEvent(ETint.Tint3);
+            FireTintValueSelectedEvent(ETint.Tint3);
         }
 
         private void OnTintClicked4(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint4);
-            FireSelectedScalableControlEvent(ETint.Tint4);
+            FireTintValueSelectedEvent(ETint.Tint4);
         }
 
         private void OnTintClicked5(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint5);
-            FireSelectedScalableControlEvent(ETint.Tint5);
+            FireTintValueSelectedEvent(ETint.Tint5);
         }
 
         private void OnTintClicked6(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint6);
-            FireSelectedScalableControlEvent(ETint.Tint6);
+            FireTintValueSelectedEvent(ETint.Tint6);
         }
 
         private void OnTintClicked7(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint7);
-            FireSelectedScalableControlEvent(ETint.Tint7);
+            FireTintValueSelectedEvent(ETint.Tint7);
         }
 
         private void OnTintClicked8(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint8);
-            FireSelectedScalableControlEvent(ETint.Tint8);
+            FireTintValueSelectedEvent(ETint.Tint8);
         }
 
         private void OnTintClicked9(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint9);
-            FireSelectedScalableControlEvent(ETint.Tint9);
+            FireTintValueSelectedEvent(ETint.Tint9);
         }
 
         private void OnTintClicked10(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint10);
-            FireSelectedScalableControlEvent(ETint.Tint10);
+            FireTintValueSelectedEvent(ETint.Tint10);
         }
 
         private void OnTintClicked11(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint11);
-            FireSelectedScalableControlEvent(ETint.Tint11);
+            FireTintValueSelectedEvent(ETint.Tint11);
         }
 
         private void OnTintClicked12(object sender, System.EventArgs e)
         {
             DeselectTintValues();
             SetAsSelected(ETint.Tint12);
-            FireSelectedScalableControlEvent(ETint.Tint12);
+            FireTintValueSelectedEvent(ETint.Tint12);
         }
 
         private void OnEnabledChanged(object sender, System.EventArgs e)

@@ -41,7 +41,7 @@ namespace AlraLio.Help.UI
                 dialog.ShowInTaskbar = false;
                 dialog.MinimizeBox = false;
                 dialog.ClientSize = new Size(560, 420);
-                TextBox text = new TextBox
+                TextBox textBox = new TextBox
                 {
                     Multiline = true,
                     ReadOnly = true,
@@ -52,7 +52,7 @@ namespace AlraLio.Help.UI
                     Text = ToText(html)
                 };
                 Button close = new Button { Text = "Close", Dock = DockStyle.Bottom, Height = 36, DialogResult = DialogResult.Cancel };
-                dialog.Controls.Add(text);
+                dialog.Controls.Add(textBox);
                 dialog.Controls.Add(close);
                 dialog.CancelButton = close;
                 dialog.ActiveControl = close;

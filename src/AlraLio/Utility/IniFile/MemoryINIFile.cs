@@ -99,9 +99,9 @@ namespace AlraLio.Utility.IniFile
                 {
                     lines.Add("[" + section.Key + "]");
                 }
-                foreach (KeyValuePair<string, string> value in section.Value)
+                foreach (KeyValuePair<string, string> entry in section.Value)
                 {
-                    lines.Add(value.Key + "=" + value.Value);
+                    lines.Add(entry.Key + "=" + entry.Value);
                 }
             }
             return lines;
