@@ -113,7 +113,7 @@ namespace ColorBarEditor
             frmCBEditor.eCBHeightChangedEventHandler += new FormColorBarEditor.CBHeightChangedEventHandler(HeightChangedHandler);
             frmCBEditor.eCBStandardWidthChangedEventHandler += new FormColorBarEditor.CBStandardWidthChangedEventHandler(StandardWidthChangedHandler);
             frmCBEditor.eInkWellSelectedEventHandler += new FormColorBarEditor.InkWellSelectedEventHandler(InkWellSelectedHandler);
-            frmCBEditor.eBarShiftedEventHandler += new FormColorBarEditor.BarShiftedEventHandheld(BarShiftedHandler);
+            frmCBEditor.eBarShiftedEventHandler += new FormColorBarEditor.BarShiftedEventHandler(BarShiftedHandler);
             frmCBEditor.eFullViewSelectedEventHandler += new FormColorBarEditor.FullViewSelectedEventHandler(FullViewSelectedHandler);
             frmCBEditor.eCurrentPatchWidthChangedEventHandler += new FormColorBarEditor.CurrentPatchWidthChangedEventHandler(CurrentPatchWidthChangedHandler);
             frmCBEditor.eTintValueSelectedEventHandler += new FormColorBarEditor.TintValueSelectedEventHandler(TintValueSelectedHandler); 
@@ -368,8 +368,7 @@ namespace ColorBarEditor
 
         private void AddRepeatHandler()
         {
-            ColorBarSegment segment = this._cbModel.RepeatSegment.Clone() as ColorBarSegment;
-            _currentState.InsertSegment(segment);
+            _currentState.InsertSegment(this._cbModel.RepeatSegment.Clone() as ColorBarSegment);
         }
 
 
@@ -385,8 +384,7 @@ namespace ColorBarEditor
                 inkColorChanger.XRGALogoDisabled = true;
                 inkColorChanger.XRGALogoVisible = false;
 
-                System.Windows.Forms.DialogResult r = (System.Windows.Forms.DialogResult)_frmCBEditor.PopupDialogAndBlock(inkColorChanger);
-                if (r == System.Windows.Forms.DialogResult.OK)
+                if (_frmCBEditor.PopupDialogAndBlock(inkColorChanger) == System.Windows.Forms.DialogResult.OK)
                 {
                     this._cbModel.InkWells = inks;
                     UpdateInkWellSelectionColors();
@@ -402,7 +400,7 @@ namespace ColorBarEditor
 
         private void UpdateInkWellSelectionColors()
         {
-            for (int i=1;i <= 16;i++) {
+            for (int i=1;i <= InkWells.NUMBER_OF_WELLS;i++) {
 
                 Ink ink = this._cbModel.InkWells.GetInk(i);
                 if(ink != null)

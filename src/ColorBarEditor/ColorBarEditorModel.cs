@@ -260,7 +260,7 @@ namespace ColorBarEditor
         {
             get
             {
-                return (double)0.0;
+                return 0.0;
             }
         }
         
@@ -340,7 +340,7 @@ namespace ColorBarEditor
         /// </summary>
         public virtual void SaveInkWells()
         {
-            for ( int inkwell = 1; inkwell < 17; inkwell++ )
+            for ( int inkwell = 1; inkwell <= ATSIICore.Inks.InkWells.NUMBER_OF_WELLS; inkwell++ )
             {
                 Ink ink = InkWells.GetInk( inkwell );
                 if ( ink != null )
@@ -365,7 +365,7 @@ namespace ColorBarEditor
 
             if ( !colorData.IsReflsAvailable() )
             {
-                reflectance = new double[31];
+                reflectance = new double[ColorData.NUM_REFLS];
                 int index = 0;
                 AlraLio.ColorEnumerations.ColorStructs.CIELABCOORD lab = colorData.GetLab();
                 reflectance[index++] = lab.L;
@@ -374,7 +374,7 @@ namespace ColorBarEditor
                 reflectance[index++] = ( int )colorData.GetIllumObs();
                 reflectance[index++] = ( int )colorData.GetDensityStatus();
 
-                for ( ; index < 31; index++ )
+                for ( ; index < ColorData.NUM_REFLS; index++ )
                 {
                     reflectance[index] = -1;
                 }

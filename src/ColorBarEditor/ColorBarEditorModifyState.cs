@@ -148,8 +148,7 @@ namespace ColorBarEditor
 						this.SelectNextPatch();
 						break;
 					case EColorBarPatchType.OVERPRINT:
-						EOverprintStep step = this.GetOverprintStep();
-						switch( step )
+						switch( this.GetOverprintStep() )
 						{
 							case EOverprintStep.SELECT_FIRST_INKWELL:
 								m_iInkWell1 = inkWell;
@@ -175,8 +174,7 @@ namespace ColorBarEditor
 						}						
 						break;
 					case EColorBarPatchType.THREE_COLOR_OVERPRINT:
-						EGrayStep threeColorStep = this.GetGrayStep();
-						switch( threeColorStep )
+						switch( this.GetGrayStep() )
 						{
 							case EGrayStep.SELECT_FIRST_INKWELL:
 								m_iInkWell1 = inkWell;
@@ -234,8 +232,7 @@ namespace ColorBarEditor
 					case EColorBarPatchType.GRAY_BALANCE_1:
 					case EColorBarPatchType.GRAY_BALANCE_2:
 					case EColorBarPatchType.GRAY_BALANCE_3:
-						EGrayTintStep grayTintStep = this.GetGrayTintStep();
-						switch( grayTintStep )
+						switch( this.GetGrayTintStep() )
 						{
 							case EGrayTintStep.SELECT_FIRST_INKWELL:
 								m_iInkWell1 = inkWell;

@@ -208,8 +208,7 @@ namespace ColorBarEditor
 
         public virtual void InsertButtonClicked()
         {
-            ColorBar.Patch patch = ColorBar.Patch.CreateNotUsed(m_cbModel.StandardWidth, m_cbModel.Height, 0);
-            InsertPatch(patch);
+            InsertPatch(ColorBar.Patch.CreateNotUsed(m_cbModel.StandardWidth, m_cbModel.Height, 0));
         }
 
         protected virtual void UpdateMinimumPatchWidth(ColorBar.Patch patch)
@@ -318,33 +317,33 @@ namespace ColorBarEditor
 
         protected string GetPatchTypeDescription(ColorBar.EPatchType selectedPatchType, int[] iTints)
         {
-            var localizedResults = ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor();
+            var resourceBundle = ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor();
 
             switch (selectedPatchType)
             {
                 case ColorBar.EPatchType.SOLID:
-                    return localizedResults.GetString("Solid");
+                    return resourceBundle.GetString("Solid");
 
                 case ColorBar.EPatchType.TINT:
-                    return localizedResults.GetString("Tint") + " " + iTints[0] + localizedResults.GetString("%");
+                    return resourceBundle.GetString("Tint") + " " + iTints[0] + resourceBundle.GetString("%");
 
                 case ColorBar.EPatchType.OVERPRINT:
-                    return localizedResults.GetString("Overprint");
+                    return resourceBundle.GetString("Overprint");
 
                 case ColorBar.EPatchType.GRAY_BALANCE_1:
-                    return localizedResults.GetString("Gray Solid");
+                    return resourceBundle.GetString("Gray Solid");
 
                 case ColorBar.EPatchType.GRAY_TINT:
-                    return localizedResults.GetString("Gray Tint");
+                    return resourceBundle.GetString("Gray Tint");
 
                 case ColorBar.EPatchType.PAPER:
-                    return localizedResults.GetString("Paper");
+                    return resourceBundle.GetString("Paper");
 
                 case ColorBar.EPatchType.BREAK:
-                    return localizedResults.GetString("Break");
+                    return resourceBundle.GetString("Break");
             }
 
-            return localizedResults.GetString("NotUsed");
+            return resourceBundle.GetString("NotUsed");
         }
 
         protected string GetPatchInkwellsDescription(int[] inkWells)
@@ -379,9 +378,8 @@ namespace ColorBarEditor
 
                 m_frmCBEditor.CurrentPatchWidth = (decimal)m_cbModel.SelectedPatch.WidthMM;
 
-                string sNofNString = m_cbModel.IsBreakPatch(m_cbModel.SelectedPatchIndex) ? "" :
+                m_frmCBEditor.CurrentXofNString = m_cbModel.IsBreakPatch(m_cbModel.SelectedPatchIndex) ? "" :
                         m_cbModel.SelectedPatchIndexNotIncludingBreakPatches + 1 + " " + ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("of") + " " + m_cbModel.NumberOfPatchesInThisSegmentNotIncludingBreakPatches;
-                m_frmCBEditor.CurrentXofNString = sNofNString;
 
                 m_frmCBEditor.CurrentPatchType = GetPatchTypeDescription(m_cbModel.SelectedPatch.Type, m_cbModel.SelectedPatch.GetTintsForPatch());
                 m_frmCBEditor.CurrentPatchInk = GetPatchInkwellsDescription(m_cbModel.SelectedPatch.GetInkwellsForPatch());

@@ -21,8 +21,7 @@ namespace ColorBarEditor
         /// <returns>string representation of the patch width</returns>
         public static string FormatDoubleString(double d)
         {
-            double roundedDistance = MathEx.Round(d, 2);
-            return String.Format("{0:f" + ATSIIConstants.NUM_SIG_DIGITS.ToString() + "}", roundedDistance);
+            return String.Format("{0:f" + ATSIIConstants.NUM_SIG_DIGITS.ToString() + "}", MathEx.Round(d, ATSIIConstants.NUM_SIG_DIGITS));
         }
     }
 }

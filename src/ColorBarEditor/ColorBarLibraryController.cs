@@ -165,8 +165,7 @@ namespace ColorBarEditor
             {
                 try
                 {
-                    ColorBarDefinition defn = ((ColorBarLibraryModel)m_model).GetSelectedColorBarDefinition();
-                    ShowDialogColorBarEditor(defn);
+                    ShowDialogColorBarEditor(((ColorBarLibraryModel)m_model).GetSelectedColorBarDefinition());
                 }
                 catch (Exception ex)
                 {
@@ -459,7 +458,7 @@ namespace ColorBarEditor
         #endregion BaseLibraryController Overrides
 
         #region Test Support
-#if EARLIER_CONTROLLER_TEST // never defined: this fixture tests an earlier version of the controller (README)
+#if EARLIER_CONTROLLER_TEST // never defined: this fixture tests an earlier version of the controller
         /// <summary>
         /// Color Bar Controller Test
         /// </summary>
@@ -1177,7 +1176,7 @@ namespace ColorBarEditor
             public void TestImportEventHandler3()
             {
                 m_showerMock.m_importNewNames.Add("betterName");
-                m_showerMock.m_bYesNoCancelResult = DialogResult.No;
+                m_showerMock.m_yesNoCancelResult = DialogResult.No;
                 m_model.m_bIsItemSelectionListSelected = false;
                 m_model.m_invalidNames.Add("InvalidName");
                 ColorBarDefinition colorBarDefinition1 = new ColorBarDefinitionSmall();
@@ -1225,7 +1224,7 @@ namespace ColorBarEditor
             {
                 m_showerMock.m_importNewNames.Add("validName");
                 m_showerMock.m_importNewNames.Add("betterName");
-                m_showerMock.m_bYesNoCancelResult = DialogResult.No;
+                m_showerMock.m_yesNoCancelResult = DialogResult.No;
                 m_model.m_bIsItemSelectionListSelected = false;
                 m_model.m_invalidNames.Add("InvalidName");
                 ColorBarDefinition colorBarDefinition1 = new ColorBarDefinitionSmall();
@@ -1302,7 +1301,7 @@ namespace ColorBarEditor
             [SuppressMessage("ReSharper", "InconsistentNaming")]
             public void TestImportEventHandler6()
             {
-                m_showerMock.m_bYesNoCancelResult = DialogResult.Yes;
+                m_showerMock.m_yesNoCancelResult = DialogResult.Yes;
                 m_model.m_bIsItemSelectionListSelected = false;
                 m_model.m_invalidNames.Add("InvalidName");
                 ColorBarDefinition colorBarDefinition1 = new ColorBarDefinitionSmall();
@@ -1343,7 +1342,7 @@ namespace ColorBarEditor
             [SuppressMessage("ReSharper", "InconsistentNaming")]
             public void TestImportEventHandler7()
             {
-                m_showerMock.m_bYesNoCancelResult = DialogResult.No;
+                m_showerMock.m_yesNoCancelResult = DialogResult.No;
                 m_model.m_bIsItemSelectionListSelected = false;
                 m_model.m_invalidNames.Add("InvalidName");
                 ColorBarDefinition colorBarDefinition1 = new ColorBarDefinitionSmall();
@@ -1598,9 +1597,9 @@ namespace ColorBarEditor
                 /// </summary>
                 public bool m_bPopupYesNoMessageBoxCalled;
                 /// <summary>
-                /// m_bYesNoCancelResult
+                /// m_yesNoCancelResult
                 /// </summary>
-                public DialogResult m_bYesNoCancelResult;
+                public DialogResult m_yesNoCancelResult;
                 /// <summary>
                 /// m_bPopupYesNoCancelMessageBoxCalled
                 /// </summary>
@@ -1724,7 +1723,7 @@ namespace ColorBarEditor
                 public override DialogResult PopupYesNoCancelMessageBox(string message, string title)
                 {
                     m_bPopupYesNoCancelMessageBoxCalled = true;
-                    return m_bYesNoCancelResult;
+                    return m_yesNoCancelResult;
                 }
 
                 /// <summary>

@@ -25,8 +25,7 @@ namespace AlraLio.Localization
         {
             try
             {
-                string value = ResourceManager.GetString(key, CultureManager.Culture);
-                return value ?? key;
+                return ResourceManager.GetString(key, CultureManager.Culture) ?? key;
             }
             catch (MissingManifestResourceException)
             {

@@ -47,8 +47,7 @@ namespace AlraLio.Utility.IniFile
             {
                 Directory.CreateDirectory(directory);
             }
-            List<string> lines = Format();
-            File.WriteAllLines(m_strFilePath, lines);
+            File.WriteAllLines(m_strFilePath, Format());
         }
     }
 }
