@@ -14,7 +14,7 @@ namespace ColorBarEditor.Test
     {
         public static void Click(FrmColorBarLibrary window, string action)
         {
-            Click((Control)window.ActionsView, action);
+            Click(window.ActionsView, action);
         }
 
         /// <summary>Clicks the child button of the parent that shows the text.</summary>

@@ -74,19 +74,19 @@ namespace ColorBarEditor.Test
             m_shower.Names.Enqueue("Types");
             m_shower.Edit = form =>
             {
-                Select(form, 0);
-                Well(form, 1);
-                Type(form, EColorBarPatchType.TINT);
+                SelectPatch(form, 0);
+                SelectInkWell(form, 1);
+                SelectPatchType(form, EColorBarPatchType.TINT);
                 Raise(form, "eTintValueSelectedEventHandler", 50);
-                Well(form, 2);
-                Type(form, EColorBarPatchType.OVERPRINT, 3, 2);
-                Type(form, EColorBarPatchType.THREE_COLOR_OVERPRINT, 2, 3, 4);
-                Type(form, EColorBarPatchType.GRAY_BALANCE_1, 2, 3, 4);
-                Type(form, EColorBarPatchType.GRAY_BALANCE_2, 2, 3, 4);
-                Type(form, EColorBarPatchType.GRAY_BALANCE_3, 4, 3, 2);
-                Type(form, EColorBarPatchType.PAPER);
-                Type(form, EColorBarPatchType.NOT_USED);
-                Select(form, 4);
+                SelectInkWell(form, 2);
+                SelectPatchType(form, EColorBarPatchType.OVERPRINT, 3, 2);
+                SelectPatchType(form, EColorBarPatchType.THREE_COLOR_OVERPRINT, 2, 3, 4);
+                SelectPatchType(form, EColorBarPatchType.GRAY_BALANCE_1, 2, 3, 4);
+                SelectPatchType(form, EColorBarPatchType.GRAY_BALANCE_2, 2, 3, 4);
+                SelectPatchType(form, EColorBarPatchType.GRAY_BALANCE_3, 4, 3, 2);
+                SelectPatchType(form, EColorBarPatchType.PAPER);
+                SelectPatchType(form, EColorBarPatchType.NOT_USED);
+                SelectPatch(form, 4);
                 shown = new[] { Shown(form, "m_lblXofN"), Shown(form, "_edtbxPatchType"), Shown(form, "_edbxPatchInks") };
                 Save(form);
             };
@@ -103,13 +103,13 @@ namespace ColorBarEditor.Test
             Start(Bar("A", Patch.CreateSolid(1, 5, 5, true, 0), Patch.CreateTint(2, 50, 5, 5, true, 1), Patch.CreatePaper(5, 5, true, 2)));
             m_shower.Edit = form =>
             {
-                Select(form, 0);
-                Type(form, EColorBarPatchType.TINT);
+                SelectPatch(form, 0);
+                SelectPatchType(form, EColorBarPatchType.TINT);
                 Raise(form, "eTintValueSelectedEventHandler", 25);
-                Well(form, 3);
+                SelectInkWell(form, 3);
                 Raise(form, "eCurrentPatchWidthChangedEventHandler", 8m);
                 Raise(form, "eInsertButtonClickedEventHandler");
-                Select(form, 3);
+                SelectPatch(form, 3);
                 Raise(form, "eDeleteButtonClickedDelegate");
                 Save(form);
             };
@@ -127,10 +127,10 @@ namespace ColorBarEditor.Test
             m_shower.Edit = form =>
             {
                 Raise(form, "eCreateRepeatEventHandler");
-                Select(form, 2);
-                Select(form, 0);
+                SelectPatch(form, 2);
+                SelectPatch(form, 0);
                 preview = m_shower.Model.RepeatSegment.Count;
-                Select(form, 3);
+                SelectPatch(form, 3);
                 Raise(form, "eAddRepeatEventHandler");
                 Save(form);
             };
@@ -161,8 +161,8 @@ namespace ColorBarEditor.Test
                 view();
                 Raise(form, "eFullViewSelectedEventHandler", 1, 10);
                 view();
-                Select(form, 12);
-                Well(form, 2);
+                SelectPatch(form, 12);
+                SelectInkWell(form, 2);
                 totalWidth = model.TotalWidth;
                 Save(form);
             };
@@ -181,9 +181,9 @@ namespace ColorBarEditor.Test
             m_shower.Names.Enqueue("New");
             m_shower.Edit = form =>
             {
-                Select(form, 0);
-                Well(form, 1);
-                Well(form, 2);
+                SelectPatch(form, 0);
+                SelectInkWell(form, 1);
+                SelectInkWell(form, 2);
                 Save(form);
             };
             Click("CREATE");
@@ -193,7 +193,7 @@ namespace ColorBarEditor.Test
             m_shower.Edit = form =>
             {
                 reopened = m_shower.Model.NumberPatches;
-                Select(form, 0);
+                SelectPatch(form, 0);
                 Raise(form, "eDeleteButtonClickedDelegate");
             };
             Click("EDIT");
@@ -210,7 +210,7 @@ namespace ColorBarEditor.Test
             m_shower.Edit = form =>
             {
                 colours[0] = Field<Control>(form, "m_pnlSolidBarColor").BackColor;
-                Well(form, 3);
+                SelectInkWell(form, 3);
                 colours[1] = Field<Control>(form, "m_pnlSolidBarColor").BackColor;
                 Save(form);
             };
@@ -250,17 +250,17 @@ namespace ColorBarEditor.Test
         {
             TestEditorForm form = Open(new ColorBarDefinitionNoPatches("B", 5, 5), EApplicationType.PRODUCTION, f =>
             {
-                Select(f, 0);
+                SelectPatch(f, 0);
                 f.Record();
-                Well(f, 1);
+                SelectInkWell(f, 1);
                 f.Record();
-                Type(f, EColorBarPatchType.BREAK);
+                SelectPatchType(f, EColorBarPatchType.BREAK);
                 f.Record();
-                Well(f, 2);
+                SelectInkWell(f, 2);
                 f.Record();
-                Select(f, 2);
+                SelectPatch(f, 2);
                 f.Record();
-                Select(f, 0);
+                SelectPatch(f, 0);
                 f.Record();
             });
 
@@ -298,10 +298,10 @@ namespace ColorBarEditor.Test
                 Patch.CreateSolid(3, 5, 5, true, 3)), EApplicationType.ColorBarEditor, f =>
             {
                 Raise(f, "eCreateRepeatEventHandler");
-                Select(f, 4);
-                Select(f, 1);
-                Select(f, 3);
-                Select(f, 2);
+                SelectPatch(f, 4);
+                SelectPatch(f, 1);
+                SelectPatch(f, 3);
+                SelectPatch(f, 2);
             });
 
             Assert.AreEqual(new[] { "Insert Patch cannot be selected during the creation of a Color Bar Repeat",
@@ -336,11 +336,11 @@ namespace ColorBarEditor.Test
                 {
                     Raise(f, "eBarShiftedEventHandler", ColorBarViewsControl.EBarDirection.RIGHT);
                 }
-                Select(f, 11);
+                SelectPatch(f, 11);
                 Raise(f, "eDeleteButtonClickedDelegate");
                 atEnd = new[] { m_shower.Model.StartIndex + "-" + m_shower.Model.EndIndex, m_shower.Model.IsMagicPatch(m_shower.Model.SelectedPatchIndex).ToString(), Shown(f, "m_lblXofN") };
                 Raise(f, "eFullViewSelectedEventHandler", 0, 9);
-                Select(f, 0);
+                SelectPatch(f, 0);
                 Raise(f, "eDeleteButtonClickedDelegate");
             });
 
@@ -418,22 +418,22 @@ namespace ColorBarEditor.Test
             LibraryWindowSupport.Raise(form, eventName, arguments);
         }
 
-        private static void Select(FormColorBarEditor form, int patchIndex)
+        private static void SelectPatch(FormColorBarEditor form, int patchIndex)
         {
             Raise(form, "ePatchSelectedEventHandler", patchIndex);
         }
 
-        private static void Well(FormColorBarEditor form, int inkWell)
+        private static void SelectInkWell(FormColorBarEditor form, int inkWell)
         {
             Raise(form, "eInkWellSelectedEventHandler", inkWell);
         }
 
-        private static void Type(FormColorBarEditor form, EColorBarPatchType type, params int[] inkWells)
+        private static void SelectPatchType(FormColorBarEditor form, EColorBarPatchType type, params int[] inkWells)
         {
             Raise(form, "eColorBarPatchTypeSelectedEventHandler", type);
             foreach (int inkWell in inkWells)
             {
-                Well(form, inkWell);
+                SelectInkWell(form, inkWell);
             }
         }
 

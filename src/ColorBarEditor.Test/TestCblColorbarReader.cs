@@ -45,9 +45,9 @@ namespace ColorBarEditor.Test
 		}
 
 		[Test]
-		public void test_GetColorBarDefinitions_oneCB() 
+		public void test_FromFile_oneCB() 
 		{
-			ArrayList arr = new ArrayList(SArray(new string[]{ "A" }));
+			ArrayList arr = new ArrayList(SArray("A"));
 			Expect.Call(factory.CreateXMLColorBarDataSource("file")).Return(this.source);
 			Expect.Call(this.source.ListColorBarNames()).Return(arr);
 			Expect.Call(this.source.LoadColorBarDefinition("A")).Return(this.def0);
@@ -60,7 +60,7 @@ namespace ColorBarEditor.Test
 		}
 		
 		[Test]
-		public void test_GetColorBarDefinitions_noCB() 
+		public void test_FromFile_noCB() 
 		{
 			ArrayList arr = new ArrayList();
 			Expect.Call(factory.CreateXMLColorBarDataSource("file")).Return(this.source);
@@ -71,9 +71,9 @@ namespace ColorBarEditor.Test
 		}
 		
 		[Test]
-		public void test_GetColorBarDefinitions_manyCB() 
+		public void test_FromFile_manyCB() 
 		{
-			ArrayList arr = new ArrayList(SArray(new string[]{ "A", "B" }));
+			ArrayList arr = new ArrayList(SArray("A", "B"));
 			Expect.Call(factory.CreateXMLColorBarDataSource("file")).Return(this.source);
 			Expect.Call(this.source.ListColorBarNames()).Return(arr);
 			Expect.Call(this.source.LoadColorBarDefinition("A")).Return(this.def0);
@@ -88,7 +88,7 @@ namespace ColorBarEditor.Test
 		}
 		
 		[Test] [ExpectedException(typeof(System.Exception))]
-		public void test_GetColorBarDefinitions_badCBLFile() 
+		public void test_FromFile_badCBLFile() 
 		{
 			Expect.Call(this.factory.CreateXMLColorBarDataSource("file")).Return(this.source);
 			Expect.Call(this.source.ListColorBarNames()).Throw(new Exception());

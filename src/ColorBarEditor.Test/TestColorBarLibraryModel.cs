@@ -73,22 +73,22 @@ namespace ColorBarEditor.Test {
 
         [Test]
         public void testGrayBalanceValues1() {
-            GrayBalanceTintValues temp = this.Model.GrayBalanceTintValues1;
-            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, temp);
+            GrayBalanceTintValues tintValues = this.Model.GrayBalanceTintValues1;
+            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, tintValues);
             Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbType, EGrayBalanceType.D50_Lab);
         }
 
         [Test]
         public void testGrayBalanceValues2() {
-            GrayBalanceTintValues temp = this.Model.GrayBalanceTintValues2;
-            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, temp);
+            GrayBalanceTintValues tintValues = this.Model.GrayBalanceTintValues2;
+            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, tintValues);
             Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbType, EGrayBalanceType.D65_Lab);
         }
 
         [Test]
         public void testGrayBalanceValues3() {
-            GrayBalanceTintValues temp = this.Model.GrayBalanceTintValues3;
-            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, temp);
+            GrayBalanceTintValues tintValues = this.Model.GrayBalanceTintValues3;
+            Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbTintValues, tintValues);
             Assert.AreEqual(((DefaultSettingsDataSourceMock) this.Model.DefaultSettingsDataSource).gbType, EGrayBalanceType.Stat_E_Lab);
         }
 
@@ -132,7 +132,7 @@ namespace ColorBarEditor.Test {
         }
 
         [Test]
-        public void testGetSelectedColorBarDefintion() {
+        public void testGetSelectedColorBarDefinition() {
             this.Model.ItemListIndex = 0;
             Assert.IsNotNull(this.Model.GetSelectedColorBarDefinition());
         }
@@ -182,7 +182,7 @@ namespace ColorBarEditor.Test {
         }
 
         [Test]
-        public void testWriteColorBarDefintion() {
+        public void testWriteColorBarDefinition() {
             ColorBarDefinitionWithAllTypePatchMock cbd = new ColorBarDefinitionWithAllTypePatchMock();
             this.Model.WriteColorBarDefinition(cbd, "filename.cbl");
             XMLColorBarDataSourceMock dataSource = this._factory.m_colorBarDataSourceMock;
@@ -192,7 +192,7 @@ namespace ColorBarEditor.Test {
         }
 
         [Test]
-        public void testWriteColorBarDefintion_SameFile() {
+        public void testWriteColorBarDefinition_SameFile() {
             ColorBarDefinitionWithAllTypePatchMock cbd = new ColorBarDefinitionWithAllTypePatchMock();
             this.Model.WriteColorBarDefinition(cbd);
             Assert.AreSame(cbd, ((ColorBarDataSourceMock) this.Model.ColorBarDataSource).m_cbDefn);
@@ -307,12 +307,12 @@ namespace ColorBarEditor.Test {
                 return new ColorBarDataSourceMock();
             }
 
-            public override XMLColorBarDataSource CreateXMLColorBarDataSource(string str) {
-                this.m_strFileName = str;
+            public override XMLColorBarDataSource CreateXMLColorBarDataSource(string file) {
+                this.m_strFileName = file;
                 if (this.m_tryMeFirstCBDataSourceMock != null) {
                     return this.m_tryMeFirstCBDataSourceMock;
                 }
-                this.m_colorBarDataSourceMock = new XMLColorBarDataSourceMock(str, new ApplicationOptionsMock());
+                this.m_colorBarDataSourceMock = new XMLColorBarDataSourceMock(file, new ApplicationOptionsMock());
                 return this.m_colorBarDataSourceMock;
             }
         }

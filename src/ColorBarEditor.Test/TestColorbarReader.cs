@@ -67,7 +67,7 @@ namespace ColorBarEditor.Test
 		}
 		
 		[Test] [ExpectedException(typeof(ArgumentNullException))]
-		public void test_GetColorBarDefinitions_nullFileName() 
+		public void test_FromFile_nullFileName() 
 		{
 			this.PrepareToPlay();
 			this.target.FromFile(null);

@@ -101,12 +101,12 @@ namespace Rhino.Mocks
         internal static bool ArgMatches(object expected, object actual)
         {
             if (expected == null || actual == null) return expected == null && actual == null;
-            if (expected is ICollection e && actual is ICollection a && !(expected is string) && !(actual is string))
+            if (expected is ICollection expectedItems && actual is ICollection actualItems && !(expected is string) && !(actual is string))
             {
-                if (e.Count != a.Count) return false;
-                IEnumerator ea = e.GetEnumerator(), aa = a.GetEnumerator();
-                while (ea.MoveNext() && aa.MoveNext())
-                    if (!ArgMatches(ea.Current, aa.Current)) return false;
+                if (expectedItems.Count != actualItems.Count) return false;
+                IEnumerator expectedEnumerator = expectedItems.GetEnumerator(), actualEnumerator = actualItems.GetEnumerator();
+                while (expectedEnumerator.MoveNext() && actualEnumerator.MoveNext())
+                    if (!ArgMatches(expectedEnumerator.Current, actualEnumerator.Current)) return false;
                 return true;
             }
             return expected.Equals(actual);
