@@ -38,7 +38,7 @@ namespace ColorBarEditor
             return rectangles;
         }
 
-        private static void AddHoles(Dictionary<int, ColorRectangle> indexToPaperPatch, List<ColorRectangle> rectanges)
+        private static void AddHoles(Dictionary<int, ColorRectangle> indexToPaperPatch, List<ColorRectangle> rectangles)
         {
             List<int> indices = new List<int>(indexToPaperPatch.Keys);
             indices.Sort();
@@ -46,17 +46,17 @@ namespace ColorBarEditor
             {
                 int index = indices[i];
                 ColorRectangle rect = indexToPaperPatch[index];
-                rectanges.Insert(index, rect);
+                rectangles.Insert(index, rect);
             }
         }
 
-        private static void SearchForHole(List<ColorRectangle> colorRectanges, int index, Dictionary<int, ColorRectangle> indexToPaperPatch)
+        private static void SearchForHole(List<ColorRectangle> colorRectangles, int index, Dictionary<int, ColorRectangle> indexToPaperPatch)
         {
-            RectangleF r1 = colorRectanges[index - 1].Rectangle;
-            RectangleF r2 = colorRectanges[index].Rectangle;
-            float x2 = r2.X - (r1.X + r1.Width);
-            if (x2 > 0.5)
-                indexToPaperPatch.Add(index, new ColorRectangle(r1.X + r1.Width, r2.Y, x2, r2.Height));
+            RectangleF r1 = colorRectangles[index - 1].Rectangle;
+            RectangleF r2 = colorRectangles[index].Rectangle;
+            float gapWidth = r2.X - (r1.X + r1.Width);
+            if (gapWidth > 0.5)
+                indexToPaperPatch.Add(index, new ColorRectangle(r1.X + r1.Width, r2.Y, gapWidth, r2.Height));
         }
 
 

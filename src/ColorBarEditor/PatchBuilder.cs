@@ -53,15 +53,15 @@ namespace ColorBarEditor
                 // Look for standard CMYK Color
                 var colorsFull = new List<KeyValuePair<string, int>>();
                 var colorsPartial = new List<KeyValuePair<string, int>>();
-                foreach (var pairs in rectangle.Color)
+                foreach (var pair in rectangle.Color)
                 {
-                    if (pairs.Value == 100)
+                    if (pair.Value == 100)
                     {
-                        colorsFull.Add(pairs);
+                        colorsFull.Add(pair);
                     }
-                    else if (pairs.Value > 0)
+                    else if (pair.Value > 0)
                     {
-                        colorsPartial.Add(pairs);
+                        colorsPartial.Add(pair);
                     }
                 }
 

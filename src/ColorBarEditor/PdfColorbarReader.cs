@@ -42,9 +42,7 @@ namespace ColorBarEditor
 
             if (m_sheetSizeShower.Show())
             {
-                var cbDefinition = m_pdfColorbarBuilder.CreateColorbarDefinition(rects, file, m_sheetSizeShower.SheetSize);
-
-                return new[] { cbDefinition };
+                return new[] { m_pdfColorbarBuilder.CreateColorbarDefinition(rects, file, m_sheetSizeShower.SheetSize) };
             }
             
             else return null;

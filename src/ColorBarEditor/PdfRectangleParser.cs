@@ -111,9 +111,7 @@ namespace ColorBarEditor
         private static string[] CreateNotUsedBlock(string rectDefinition)
         {
 
-            var result = new[] { null, rectDefinition };
-            result[0] = "not used";
-            return result;
+            return new[] { "not used", rectDefinition };
         }
 
         private static float ParseFloat(string str)
@@ -130,7 +128,7 @@ namespace ColorBarEditor
         {
             var result = new ColorRectangle();
             var parts = lines[1].Split(' ');
-            const float multiplier = 0.35277778f;
+            const float mmPerPoint = 0.35277778f;
             var x = ParseFloat(parts[0]);
             var w = ParseFloat(parts[2]);
             if (w < 0)
@@ -146,8 +144,8 @@ namespace ColorBarEditor
                 h *= -1f;
             }
             // what this piece of code really wants is to remove errors caused by piece of software that generated the PDF.
-            result.Rectangle = new System.Drawing.RectangleF(RoundToHundreds(x * multiplier), RoundToHundreds(y * multiplier), 
-                RoundToHundreds(w * multiplier), RoundToHundreds(h * multiplier));
+            result.Rectangle = new System.Drawing.RectangleF(RoundToHundreds(x * mmPerPoint), RoundToHundreds(y * mmPerPoint), 
+                RoundToHundreds(w * mmPerPoint), RoundToHundreds(h * mmPerPoint));
 
             if (lines[0] == "not used")
                 result.NotUsed = true;

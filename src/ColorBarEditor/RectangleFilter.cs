@@ -35,18 +35,18 @@ namespace ColorBarEditor
 
         private static float GetCommonValue(IEnumerable<ColorRectangle> rectangles, GetDimensionDelegate getter)
         {
-            var heights = new Dictionary<float, int>();
+            var valueCounts = new Dictionary<float, int>();
 
             foreach (ColorRectangle rect in rectangles)
-                if (heights.ContainsKey(getter(rect.Rectangle)))
-                    ++heights[getter(rect.Rectangle)];
+                if (valueCounts.ContainsKey(getter(rect.Rectangle)))
+                    ++valueCounts[getter(rect.Rectangle)];
                 else
-                    heights[getter(rect.Rectangle)] = 1;
+                    valueCounts[getter(rect.Rectangle)] = 1;
 
             int maxCount = 0;
             float maxVal = 0;
 
-            foreach (KeyValuePair<float, int> kvp in heights)
+            foreach (KeyValuePair<float, int> kvp in valueCounts)
             {
                 if (kvp.Value > maxCount)
                 {
