@@ -1566,22 +1566,22 @@ namespace ColorBarEditor
 
         private void OnMinimumStandardWidthViolated(double minValue)
         {
-            m_shower.PopupMessageBox( string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchValueViolatedMessage"), Math.Round(minValue, 2)));                
+            m_shower.PopupMessageBox( string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchValueViolatedMessage"), Math.Round(minValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));                
         }
 
         private void OnMaximumStandardWidthViolated(double maxValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueViolatedMessage"), Math.Round(maxValue, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueViolatedMessage"), Math.Round(maxValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));                
         }
 
         private void OnMinimumStandardHeightViolated(double minValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchHeightValueViolatedMessage"), Math.Round(minValue, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MinPatchHeightValueViolatedMessage"), Math.Round(minValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));                
         }
 
         private void OnMaximumStandardHeightViolated(double maxValue)
         {
-            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueHeightViolatedMessage"), Math.Round(maxValue, 2)));                
+            m_shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString(@"MaxPatchValueHeightViolatedMessage"), Math.Round(maxValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));                
         }
 
 

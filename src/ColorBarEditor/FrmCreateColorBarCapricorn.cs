@@ -52,8 +52,7 @@ namespace ColorBarEditor
             TitleText = ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("CreateColorBar.String");
 
             AdjustFormToUsersResolution();
-            HelpEvent helpEvent = HelpHelper.CreateHelpEvent(this.GetType(), this, "CBE_02.htm");
-            this.eOnHelpEvent += helpEvent.DisplayHelpDialog;
+            this.eOnHelpEvent += HelpHelper.CreateHelpEvent(this.GetType(), this, "CBE_02.htm").DisplayHelpDialog;
 
             this.m_btnWidth.SetValue(5.0f);
 
@@ -66,7 +65,7 @@ namespace ColorBarEditor
 
         void UpdateColorbarTypeControls()
         {
-            SynchronizedInvokeHelper.ExecuteOnCreateThread(this, (MethodInvoker)delegate
+            SynchronizedInvokeHelper.ExecuteOnCreateThread(this, delegate
             {
                 if (m_selectedColorbarType == EColorbarType.I_1Under1Cut)
                 {
@@ -108,9 +107,9 @@ namespace ColorBarEditor
             IUnit unit = UnitSystem.GetSystemUnit();
             this.m_lblWidthMM.Text = unit.getShortLabel();
 
-            Length unitLength = new Length(20, Millimeter.Self);
+            Length maxWidthLength = new Length(20, Millimeter.Self);
 
-            this.m_btnWidth.SetMaxValue((float)unitLength.getValueAs(unit));
+            this.m_btnWidth.SetMaxValue((float)maxWidthLength.getValueAs(unit));
 
             base.OnLoad(e);
         }
@@ -389,7 +388,7 @@ namespace ColorBarEditor
             get
             {
                 IUnit unit = UnitSystem.GetSystemUnit();
-                Length unitLength = new Length((double)this.m_btnWidth.GetValue(), unit);
+                Length unitLength = new Length(this.m_btnWidth.GetValue(), unit);
 
                 return (decimal)unitLength.getValueAs(Millimeter.Self);
             }

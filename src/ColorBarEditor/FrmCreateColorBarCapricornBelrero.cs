@@ -30,8 +30,7 @@ namespace ColorBarEditor
 
             StartPosition = FormStartPosition.CenterParent;
 
-            var helpEvent = ATSIICore.Help.HelpHelper.CreateHelpEvent(GetType(), this, "CBE_02.htm");
-            eOnHelpEvent += helpEvent.DisplayHelpDialog;
+            eOnHelpEvent += ATSIICore.Help.HelpHelper.CreateHelpEvent(GetType(), this, "CBE_02.htm").DisplayHelpDialog;
 
             m_btnWidth.SetValue(5);
         }
@@ -55,8 +54,7 @@ namespace ColorBarEditor
             {
                 // Get value
                 IUnit systemUnitType = Util.Units.UnitSystem.GetSystemUnit();
-                double valuenum = m_btnWidth.GetValue();
-                Length width = new Length(valuenum, systemUnitType);
+                Length width = new Length(m_btnWidth.GetValue(), systemUnitType);
 
                 // Converted to millimeter
                 return (decimal)width.getValueAs(Millimeter.Self);
@@ -65,8 +63,7 @@ namespace ColorBarEditor
             {
                 // Get value
                 IUnit systemUnitType = Util.Units.UnitSystem.GetSystemUnit();
-                double valuenum = (double)value;
-                Length width = new Length(valuenum, Millimeter.Self);
+                Length width = new Length((double)value, Millimeter.Self);
 
                 // Converted to the system unit
                 m_btnWidth.SetValue((float)width.getValueAs(systemUnitType));

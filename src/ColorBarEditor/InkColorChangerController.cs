@@ -55,7 +55,7 @@ namespace ColorBarEditor
 
         void Initialize()
         {
-            m_view.CloseAction += CloseButtonClickedHander;
+            m_view.CloseAction += CloseButtonClickedHandler;
             m_handheldEventHelper.ConfigureHandheldListener(HandheldEventHandler, HandheldErrorHandler, m_view, m_view, m_instrumentOptions,
                 m_currentSystemCalSpaceType, m_currentMeasurementConditionHolder, m_ats2INIFile);
             m_inkColorChangerPresenter = m_inkColorChangerConstructor.GetInkColorChangerPresenter(m_view, m_model,
@@ -66,7 +66,7 @@ namespace ColorBarEditor
 
         #region Event Handling
 
-        void CloseButtonClickedHander()
+        void CloseButtonClickedHandler()
         {
             m_handheldEventHelper.RemoveHandheldListener(HandheldEventHandler);
         }

@@ -131,13 +131,13 @@ namespace ColorBarEditor.View
     private void OnMaxPatchValueViolated(double maxValue)
     {
       _shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("MaxPatchValueViolatedMessage"),
-                                        Math.Round(maxValue, 2)));
+                                        Math.Round(maxValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));
     }
 
     private void OnMinPatchValueViolated(double minValue)
     {
       _shower.PopupMessageBox(string.Format(ResourceBundleColorBarEditor.GetResourceBundleColorBarEditor().GetString("MinPatchValueViolatedMessage"),
-                                                    Math.Round(minValue, 2)));
+                                                    Math.Round(minValue, ATSIICore.ATSIIConstants.NUM_SIG_DIGITS)));
     }
 
 	public void FireEditBoxClick()
