@@ -9,7 +9,6 @@ namespace AlraLio.AtSii.ColorEngine.GrayBalance { }
 namespace AlraLio.Color { }
 namespace AlraLio.ColorEnumerations.Conversions { }
 namespace AlraLio.Description { }
-namespace AlraLio.Help { }
 namespace AlraLio.Localizations { }
 namespace AlraLio.OEMInterface { }
 namespace AlraLio.UI.Buttons { }
@@ -23,4 +22,3 @@ namespace ColorEnumerations { }
 namespace ColorProfiles { }
 namespace Shared.Ticket { }
 namespace TextStringCollectors { }
-namespace Util { }
