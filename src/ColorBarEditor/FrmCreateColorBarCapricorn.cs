@@ -388,9 +388,9 @@ namespace ColorBarEditor
             get
             {
                 IUnit unit = UnitSystem.GetSystemUnit();
-                Length unitLength = new Length(this.m_btnWidth.GetValue(), unit);
+                Length width = new Length(this.m_btnWidth.GetValue(), unit);
 
-                return (decimal)unitLength.getValueAs(Millimeter.Self);
+                return (decimal)width.getValueAs(Millimeter.Self);
             }
             set
             {
